@@ -28,7 +28,7 @@ namespace BDEFLayerPlugin2.CollectionsUtils
 			this.register = new List<Tuple<Receiver, Dictionary<Command, Guidance>>>();
 		}
 
-		public void Add(Receiver receiver, Guidance[] guidances)
+		public void Add(Receiver receiver, params Guidance[] guidances)
 		{
 			// The guidance at position i belongs to orders[i]; more guidances than orders throws
 			// IndexOutOfRange, and a repeated command in orders throws on Add.

@@ -11,7 +11,9 @@ namespace BDEFLayerPlugin2.PEUtils
     public enum EditorType
     {
         PMD,
-        PMX
+        PMX,
+        PmxEditor,
+        PimBooster
     }
 
     public enum PmxObject
@@ -45,7 +47,15 @@ namespace BDEFLayerPlugin2.PEUtils
         /// <summary>
         /// The set of views passed together after weights change.
         /// </summary>
-        OnChangeWeights = Main | Transform | Weight
+        OnChangeWeights = Main | Transform | Weight,
+        /// <summary>
+        /// The set of views passed together after bone axes change.
+        /// </summary>
+        TempVert = Main | Bone,
+        /// <summary>
+        /// The set of views passed together after vertex normals change.
+        /// </summary>
+        Update = Main | Vertex
     }
 
     public enum MergeArgsType

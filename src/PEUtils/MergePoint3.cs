@@ -19,7 +19,7 @@ namespace BDEFLayerPlugin2.PEUtils
 		/// ソースとなるグリッドの作成
 		/// </summary>
 		public static UniformGrid3<SourceItem<S>> CreateSourceGrid<S>(
-			IEnumerable<S> sourceSequence,
+			this IEnumerable<S> sourceSequence,
 			Func<S, V3> getCenter,
 			float expansionAmount = DefaultExpansion,
 			int baseDivision = DefaultBaseDivision,
@@ -59,7 +59,7 @@ namespace BDEFLayerPlugin2.PEUtils
 		/// 対象の数え上げ、グループ化
 		/// </summary>
 		public static RootItem<J, S> Expand<J, S>(
-			IEnumerable<J> judgeSequence,
+			this IEnumerable<J> judgeSequence,
 			Func<J, Bound> getJudgeBound,
 			Func<J, S, float> compare,
 			UniformGrid3<SourceItem<S>> grid)

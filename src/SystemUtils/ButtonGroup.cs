@@ -46,5 +46,10 @@ namespace BDEFLayerPlugin2.SystemUtils
                 .Select(pair => pair.Value)
                 .ToArray();
         }
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.pairs.GetEnumerator();
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace BDEFLayerPlugin2.SystemUtils
             foreach (ComboBox combobox in sequence) { this.Add(combobox); }
         }
         public bool ContainKey(ComboBox control) { return this.controls.Contains(control); }
+        public IEnumerator GetEnumerator() { return this.controls.GetEnumerator(); }
 
 
         public void ResetItems(IEnumerable<Tuple<T, string>> tuples)

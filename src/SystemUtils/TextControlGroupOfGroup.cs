@@ -37,7 +37,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         /// <summary>操作グループにコントロールを追加</summary>
         /// <param name="header">ヘッダー用コントール</param>
         /// <param name="controls">コントロールの配列</param>
-        public void Add(Control header, Control[] controls)
+        public void Add(Control header, params Control[] controls)
         {
             // A copy of the array is stored, so later changes to the caller's array do not affect
             // the group. Adding the same header twice throws from the dictionary.
@@ -128,7 +128,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         /// <param name="header">ヘッダーコントロール</param>
         /// <param name="defaultValue">無効値だった場合の既定値</param>
         /// <returns>整数値の配列</returns>
-        public int[] GetValues(Control header, int defaultValue = 0)
+        public int[] GetValues(Control header, int defaultValue)
         {
             // Text that does not parse as an integer becomes defaultValue instead of failing.
             return GetTexts(header)

@@ -32,7 +32,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 		// 反転した座標の取得
 		public static V3 GetMirrored(
-			V3 a)
+			this V3 a)
 		{
 			// Mirrors across the YZ plane by negating X only.
 			return new V3(a.X * -1, a.Y, a.Z);
@@ -51,7 +51,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 		
 		// Xを反転した2つの差の二乗の取得
 		public static float CompareMirroredDistanceSq(
-			V3 a,
+			this V3 a,
 			V3 b,
 			float distance)
 		{

@@ -17,7 +17,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 		 */
 
 		// ウェイト種類値の取得
-		public static WeightType GetWeightType(IPXVertex vertex)
+		public static WeightType GetWeightType(this IPXVertex vertex)
 		{
 			// SDEF is tested before QDEF, so a vertex with both flags set reports SDEF.
 			if (vertex.SDEF)
@@ -43,7 +43,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 		// 配列情報からの入力
 		public static void SetWeightsFromTuples(
-			IPXVertex target,
+			this IPXVertex target,
 			WeightTuple[] tuples)
 		{
 			target.Bone1 = tuples[0].Bone;
@@ -58,7 +58,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 		// 頂点情報の配列取得
 		public static WeightTuple[] CreateTuplesFromVertex(
-			IPXVertex source)
+			this IPXVertex source)
 		{
 			var result = CreateWeights();
 			result[0].Bone = source.Bone1;
@@ -120,7 +120,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 		// 配列情報からのボーンの首位置の取得
 		public static int FirstWeightFromTuples(
-			WeightTuple[] tuples,
+			this WeightTuple[] tuples,
 			IPXBone bone)
 		{
 			for (int index = 0, count = tuples.Length; index < count; index++)

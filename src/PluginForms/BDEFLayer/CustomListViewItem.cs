@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 
-using BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin.WeightProject;
+using Layer = BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin.WeightProject.Layer;
 using BDEFLayerPlugin2.SystemUtils;
 
 namespace BDEFLayerPlugin2.PluginForms.BDEFLayer {

@@ -111,7 +111,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
             OpacitySource = new BindableValue<float>(0);
             LevelSource = new BindableValue<int>(0);
             SelectorSource = new BindableValue<int>(0);
-            LimitTotalSource = new BindableValue<int>(0);
+            LimitTotalSource = new BindableValue<int>(new WeightProject().LimitTotal);
             ThresholdSource = new BindableValue<float>(0);
             #endregion
             DrawTarget = null;

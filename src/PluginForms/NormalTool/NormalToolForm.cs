@@ -132,7 +132,7 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool
 
             // The distance is read only after a selection is confirmed; a blank distance becomes
             // 0.
-            float distance = numericControlGroup.GetValues<float>(DistanceLabel, 0f)[0];
+            float distance = numericControlGroup.GetValues(DistanceLabel, 0f)[0];
             PostProcessing(normalTool.XMirrorCopy(indices, distance, method, null));
         }
 
@@ -192,14 +192,14 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool
             }
 
             // A blank or unreadable bone index falls back to -1, and a blank rate falls back to 0.
-            int boneIndex = numericControlGroup.GetValues<int>(BoneIndexLabel, -1)[0];
-            float rate = numericControlGroup.GetValues<float>(RateLabel, 0f)[0];
+            int boneIndex = numericControlGroup.GetValues(BoneIndexLabel, -1)[0];
+            float rate = numericControlGroup.GetValues(RateLabel, 0f)[0];
             var method = GetChangeMethod();
             var weightMethod = GetWeightMethod();
             V3 normal = new V3();
             // The three values come in the order X, Y, Z from the normal text boxes, with 0 for
             // any that cannot be read.
-            normal.FromArray(numericControlGroup.GetValues<float>(NormalLabel, 0f));
+            normal.FromArray(numericControlGroup.GetValues(NormalLabel, 0f));
             // The rate is held to 0..1 whatever was typed, so 1.5 acts as 1 and -0.2 acts as 0.
             rate = MathUtils.Clamp(rate, 0f, 1f);
             PostProcessing(normalTool.ChangeByWeight(indices, boneIndex, rate, normal, weightMethod, method, null));

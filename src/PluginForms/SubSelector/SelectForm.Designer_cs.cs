@@ -47,7 +47,7 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector
 
             // QDEF only exists in the PMX editor, so the button is disabled for any other editor
             // type rather than letting the query run.
-            this.SelectQDEFVertexButton.Enabled = this.utilitySelector.Editor == EditorType.PMX;
+            this.SelectQDEFVertexButton.Enabled = this.utilitySelector.Editor == EditorType.PmxEditor;
         }
 
         /// <summary>

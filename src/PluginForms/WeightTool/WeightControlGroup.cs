@@ -115,6 +115,11 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
             pair.AddBinding();
         }
 
+        public IEnumerator GetEnumerator()
+        {
+            return pairs.GetEnumerator();
+        }
+
         #endregion
 
         /// <summary>ControlPairのウェイト値を正規化する</summary>
@@ -124,7 +129,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
 
             // Works on copies of the values and writes them back, so the controls change only
             // through FromWeightTuples.
-            VertexUtils.NomralizeTuples<WeightTuple>(tuples, WeightTuple.IsEnabledByIndex);
+            VertexUtils.NomralizeTuples(tuples, WeightTuple.IsEnabledByIndex);
 
             FromWeightTuples(tuples);
         }

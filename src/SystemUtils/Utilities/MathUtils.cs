@@ -24,7 +24,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <param name="value">クランプもとの値。</param>
         /// <param name="min">クランプ最小値。</param>
         /// <param name="max">クランプ最大値。</param>
-        public static int Clamp(int value, int min, int max)
+        public static int Clamp(this int value, int min, int max)
         {
             // There is no check that min is at most max. If min is above max, every value below
             // min returns min.
@@ -35,7 +35,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <param name="value">クランプもとの値。</param>
         /// <param name="min">クランプ最小値。</param>
         /// <param name="max">クランプ最大値。</param>
-        public static float Clamp(float value, float min, float max)
+        public static float Clamp(this float value, float min, float max)
         {
             if (value < min) { return min; } else if (value > max) { return max; } else { return value; }
         }
@@ -60,7 +60,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
 
         /// <summary>指定された実数値で線形補間した値を取得する。</summary>
         /// <param name="min"></param><param name="max"></param><param name="alpha"></param>
-        public static float Lerp(float min, float max, float alpha)
+        public static float Lerp(this float min, float max, float alpha)
         {
             // Example: Lerp(2, 4, 0.5f) gives 3. alpha is not clamped.
             return min + ((max - min) * alpha);

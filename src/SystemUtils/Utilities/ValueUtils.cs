@@ -8,7 +8,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <summary>文字から整数に変換</summary>
         /// <param name="source">文字値</param>
         /// <param name="defaultValue">無効値だった場合の既定値</param>
-        public static int ConvertStringToInt(string source, int defaultValue = 0)
+        public static int ConvertStringToInt(this string source, int defaultValue = 0)
         {
             int result;
             // Null, empty or out-of-range text returns defaultValue. Parsing uses the current
@@ -20,7 +20,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <summary>文字から実数に変換</summary>
         /// <param name="source">文字値</param>
         /// <param name="defaultValue">無効値だった場合の既定値</param>
-        public static float ConvertStringToFloat(string source, float defaultValue = 0f)
+        public static float ConvertStringToFloat(this string source, float defaultValue = 0f)
         {
             float result;
             // Parsing uses the current culture, so the decimal separator depends on the user's
@@ -33,7 +33,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <typeparam name="T">列挙型</typeparam>
         /// <param name="source">解析される文字列</param>
         /// <param name="result">解析された結果</param>
-        public static bool TryParseToEnum<T>(string source, out T result) where T : struct
+        public static bool TryParseToEnum<T>(this string source, out T result) where T : struct
         {
             if (!typeof(T).IsEnum) { throw new InvalidOperationException("TryParseToEnum : Enum型のみ使用できます。"); }
             // IsDefined rejects numeric strings that name no member, such as "99". Flag

@@ -4,6 +4,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
     using System.Linq;
     using BDEFLayerPlugin2.CollectionsUtils;
     using BDEFLayerPlugin2.PEUtils;
+    using Utilities = BDEFLayerPlugin2.PEUtils.Utilities;
 
     /// <summary>
     /// Base for the fixed-axis and local-axis controllers: each public operation takes bone indices

@@ -125,6 +125,14 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
                 });
         }
 
+        /// <summary>
+        /// Bones have no offset flag, so no bone changes and no index is returned.
+        /// </summary>
+        public override int[] Enable(int[] indices, bool enable)
+        {
+            return new int[0];
+        }
+
         public override int[] Normalize(int[] indices)
         {
             return ChangeAndUpdateBones(indices, (p, bone) => checkEnabledBone(bone), (p, bone) =>

@@ -178,10 +178,10 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 
 			foreach (var layer in layers.Skip(1))
 			{
-				// Layers in Normal mode are skipped entirely, so they never contribute to the
+				// Layers in None (無効) mode are skipped entirely, so they never contribute to the
 				// blend. The first layer is used as the base whatever its mode, and the rest
 				// assume the same weight count as the base.
-				if (layer.BlendMode == Blend.Mode.Normal)
+				if (layer.BlendMode == Blend.Mode.None)
 					continue;
 
 				var weights = layer.Weights;
@@ -280,7 +280,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 
 			foreach (var layer in project.Layers)
 			{
-				if (layer.BlendMode == Blend.Mode.Normal)
+				if (layer.BlendMode == Blend.Mode.None)
 					continue;
 
 				System.Collections.Generic.Dictionary<IPXBone, float[]> level = levelWeights[layer.Level];

@@ -49,11 +49,11 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
                     );
                     // Each item's own name is looked up in the set, so a selected item whose
                     // mirror name is its own name is selected again.
-                    result = (
+                    result = state.Bone.GetIndicesSequenceByValues(
                         from bone in state.Bone
                         where mirroredNameSet.Contains(nameManager.GetBoneName(bone))
                         select bone
-                    ).GetIndicesSequenceByValues(state.Bone);
+                    );
                     break;
 
                 case PmxObject.Body:
@@ -64,11 +64,11 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
                         where a.name != null
                         select a.name
                     );
-                    result = (
+                    result = state.Body.GetIndicesSequenceByValues(
                         from body in state.Body
                         where mirroredNameSet.Contains(nameManager.GetBodyName(body))
                         select body
-                    ).GetIndicesSequenceByValues(state.Body);
+                    );
                     break;
 
                 case PmxObject.Joint:
@@ -79,11 +79,11 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
                         where a.name != null
                         select a.name
                     );
-                    result = (
+                    result = state.Joint.GetIndicesSequenceByValues(
                         from joint in state.Joint
                         where mirroredNameSet.Contains(nameManager.GetJointName(joint))
                         select joint
-                    ).GetIndicesSequenceByValues(state.Joint);
+                    );
                     break;
 
                 default:

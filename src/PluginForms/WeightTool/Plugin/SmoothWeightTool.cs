@@ -36,7 +36,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
             var boneArray = (from _a in (
                                 from _b in (
                                     from _d in nodeGroup.Nodes
-                                    from _e in _d.Indices.GetSequenceByIndices( state.Vertex )
+                                    from _e in state.Vertex.GetSequenceByIndices( _d.Indices )
                                     select new { node = _d, vertex = _e } )
                                 let _tuples = _b.vertex.CreateTuplesFromVertex()
                                 from _c in _tuples
@@ -62,7 +62,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                 //頂点列のウェイトのボーンごとの平均をとってキャッシュする
                 //重複ボーンがあるウェイトを正規化できないので作り直す
                 var normalizedValues = (from _a in (
-                                            from _b in node.Indices.GetSequenceByIndices( state.Vertex )
+                                            from _b in state.Vertex.GetSequenceByIndices( node.Indices )
                                             let _tuples = _b.CreateTuplesFromVertex()
                                             from _c in _tuples
                                             select new { vertex = _b, tuple = _c } )
@@ -130,7 +130,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                 VertexUtils.NomralizeTuples( renewWeightArray, WeightTuple.IsEnabledByBone );
 
                 //ウェイトを格納
-                foreach ( var vertex in node.Indices.GetSequenceByIndices( state.Vertex ) )
+                foreach ( var vertex in state.Vertex.GetSequenceByIndices( node.Indices ) )
                 {
                     // Every vertex merged into this node receives the same weight array.
                     VertexUtils.SetWeightsFromTuples( vertex, renewWeightArray );
