@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PEPlugin;
 using PEHost;
+using BDEFLayerPlugin2.SystemUtils.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -50,6 +52,51 @@ namespace BDEFLayerPlugin2.Tests
             {
                 ((Button)member).PerformClick();
             }
+        }
+
+        /// <summary>
+        /// Runs an action as a user would, answering every modal window it opens: fill sets the
+        /// window's fields, then it closes with the given result. Returns the messages shown.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action action, Action<Form> fill = null)
+        {
+            var messages = new List<string>();
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.Visible).ToArray())
+                    {
+                        if (form is CustomMessageBox)
+                        {
+                            messages.Add(Get<Label>(form, "MessageLabel").Text);
+                        }
+                        fill?.Invoke(form);
+                        var button = Controls(form).OfType<Button>().FirstOrDefault(control => control.DialogResult == answer && control.Visible);
+                        if (button != null)
+                        {
+                            button.PerformClick();
+                        }
+                        else
+                        {
+                            form.DialogResult = answer;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
+        }
+
+        public void SelectVertices(params int[] indices)
+        {
+            Host.View.PMDView.SetSelectedVertexIndices(indices);
         }
 
         public void Dispose()

@@ -124,6 +124,7 @@ namespace BDEFLayerPlugin2.PEUtils
 						tree.Node.AppendChild(group.Node);
 					}
 					value.judge.Node.AppendChild(value.source.Node);
+					value.source.Distance = value.distance;
 				}
 			}
 

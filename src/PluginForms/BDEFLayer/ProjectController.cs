@@ -402,8 +402,10 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
             // With a selector layer, painting is limited to vertices whose selector weight is
             // above 0; null means no limit.
             var targetIndices = selectorLayer == null ? null : PluginObject.GetVertexIndicesFromLayer(CurrentProject, selectorLayer, (info, value) => value > 0);
+            // The target is recorded only once drawing has started, so a failed start (too few
+            // bones) leaves the controller out of the drawing state.
+            PluginObject.StartDrawWeight(CurrentProject, layer, targetIndices);
             DrawTarget = layer;
-            PluginObject.StartDrawWeight(CurrentProject, DrawTarget, targetIndices);
             PluginObject.UpdateView(ViewFlag.OnChangeWeights);
         }
 

@@ -421,11 +421,11 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 
 			Func<System.Collections.Generic.IEnumerable<float>, PEPlugin.SDX.V3> converter = values => { var v = new PEPlugin.SDX.V3(); v.FromArray(values.ToArray()); return v; };
 			var vertices = project.Vertices;
-			var indicesText = setting.indicesText.Split(SplitSeparator);
+			var indicesText = setting.indicesText.Split(new[] { SplitSeparator }, StringSplitOptions.RemoveEmptyEntries);
 			// Duplicate indices are dropped before pairing with positions, so after a duplicate
 			// the indices and positions can shift out of step. Zip stops at the shorter list.
 			var indices = indicesText.Select(text => ValueUtils.ConvertStringToInt(text, 0)).Distinct();
-			var positionsText = setting.positionsText.Split(SplitSeparator);
+			var positionsText = setting.positionsText.Split(new[] { SplitSeparator }, StringSplitOptions.RemoveEmptyEntries);
 			// Positions are stored as flat x,y,z triples and are regrouped in threes.
 			vertices.AddRange(indices.Zip(positionsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0)).Chunk(3).Select(converter), (index, position) => new WeightProject.VertexInfo(index, position)));
 
@@ -440,7 +440,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				layer.Opacity = ValueUtils.ConvertStringToFloat(layerTexts.opacityText, layer.Opacity);
 				layer.Level = ValueUtils.ConvertStringToInt(layerTexts.levelText, layer.Level);
 				layer.Selector = ValueUtils.ConvertStringToInt(layerTexts.selecterText, layer.Selector);
-				var boneIndicesText = layerTexts.boneIndicesText.Split(SplitSeparator);
+				var boneIndicesText = layerTexts.boneIndicesText.Split(new[] { SplitSeparator }, StringSplitOptions.RemoveEmptyEntries);
 				layer.BoneIndices = boneIndicesText.Select(text => ValueUtils.ConvertStringToInt(text, 0)).Distinct().ToArray();
 				var weightsText = layerTexts.weightsText.Split(SplitSeparator);
 				var weights = weightsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0)).ToArray();
