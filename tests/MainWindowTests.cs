@@ -162,7 +162,10 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal("2", run.Get<NumericUpDown>("LevelUpDown").Text);
 
                 run.Get<NumericUpDown>("OpacityUpDown").Value = 40;
-                run.Get<TextBox>("BoneNumberTextBox").Text = "1, 2";
+                var bones = run.Get<TextBox>("BoneNumberTextBox");
+                bones.Text = "1,";
+                bones.Text = "1, 2";
+                Assert.Equal("1, 2", bones.Text);
                 run.Get<ComboBox>("BlendComboBox").SelectedIndex = (int)Blend.Mode.Add;
                 run.Get<NumericUpDown>("SelectorUpDown").Value = 2;
                 foreach (var item in items.Take(2))
