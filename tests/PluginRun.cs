@@ -55,32 +55,45 @@ namespace BDEFLayerPlugin2.Tests
         }
 
         /// <summary>
-        /// Runs an action as a user would, answering every modal window it opens: fill sets the
-        /// window's fields, then it closes with the given result. Returns the messages shown.
+        /// Runs an action as a user would, answering each modal window it opens once: fill sets the
+        /// window's fields, then the button for the given result is clicked (a window still open
+        /// after that is cancelled). Returns the messages shown.
         /// </summary>
         public static List<string> Answering(DialogResult answer, Action action, Action<Form> fill = null)
         {
             var messages = new List<string>();
+            var answered = new HashSet<Form>();
             using (var timer = new Timer { Interval = 20 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.Visible).ToArray())
                     {
+                        if (!answered.Add(form))
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
                         if (form is CustomMessageBox)
                         {
                             messages.Add(Get<Label>(form, "MessageLabel").Text);
                         }
                         fill?.Invoke(form);
-                        var button = Controls(form).OfType<Button>().FirstOrDefault(control => control.DialogResult == answer && control.Visible);
-                        if (button != null)
+                        var button = Controls(form).OfType<Button>().FirstOrDefault(control => control.DialogResult == answer && control.Visible)
+                            ?? (answer == DialogResult.OK ? form.AcceptButton : form.CancelButton) as Button;
+                        // Clicked after this tick returns, so that the timer goes on ticking in any
+                        // window the click opens.
+                        form.BeginInvoke(new Action(() =>
                         {
-                            button.PerformClick();
-                        }
-                        else
-                        {
-                            form.DialogResult = answer;
-                        }
+                            if (button != null)
+                            {
+                                button.PerformClick();
+                            }
+                            else
+                            {
+                                form.DialogResult = answer;
+                            }
+                        }));
                     }
                 };
                 timer.Start();
