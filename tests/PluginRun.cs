@@ -102,6 +102,22 @@ namespace BDEFLayerPlugin2.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Clicks a button of a tool window as a user would: its tab page is brought forward first.
+        /// </summary>
+        public static void Press(Form form, string name)
+        {
+            var button = Get<Button>(form, name);
+            for (Control control = button; control != null; control = control.Parent)
+            {
+                if (control is TabPage page)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
+            button.PerformClick();
+        }
+
         private static IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
