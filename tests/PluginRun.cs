@@ -118,6 +118,19 @@ namespace BDEFLayerPlugin2.Tests
             button.PerformClick();
         }
 
+        /// <summary>
+        /// Opens a control's context menu on it, as a right click does, and clicks an item.
+        /// </summary>
+        public static void ContextMenu(Form form, string control, string item)
+        {
+            var source = Get<Control>(form, control);
+            // Mono's menu learns its source control from the right click itself, not from Show.
+            typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(source.ContextMenuStrip, new object[] { source });
+            source.ContextMenuStrip.Show(source, System.Drawing.Point.Empty);
+            Get<ToolStripMenuItem>(form, item).PerformClick();
+            source.ContextMenuStrip.Close();
+        }
+
         private static IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
