@@ -187,14 +187,6 @@ namespace BDEFLayerPlugin2.Tests
             }
         }
 
-        private static string Weights(PluginRun run, int vertex)
-        {
-            var v = run.Host.Pmx.Model.Vertex[vertex];
-            var model = run.Host.Pmx.Model;
-            return string.Join(" ", new[] { (v.Bone1, v.Weight1), (v.Bone2, v.Weight2), (v.Bone3, v.Weight3), (v.Bone4, v.Weight4) }
-                .Where(slot => slot.Item1 != null).Select(slot => model.Bone.IndexOf(slot.Item1) + "=" + slot.Item2));
-        }
-
         [Fact]
         public void ApplyBlendsTheLayersIntoTheModelWithinTheLimit()
         {
@@ -207,12 +199,12 @@ namespace BDEFLayerPlugin2.Tests
                 layers[2].BoneIndices = new[] { 3 };
                 layers[2].BlendMode = Blend.Mode.None;
                 run.Click("ApplyLayersButton");
-                Assert.Equal("1=1", Weights(run, 0));
-                Assert.Equal("2=0.8 1=0.2", Weights(run, 2));
+                Assert.Equal("1=1", run.Weights(0));
+                Assert.Equal("2=0.8 1=0.2", run.Weights(2));
 
                 run.Get<NumericUpDown>("LimitTotalUpDown").Value = 1;
                 run.Click("ApplyLayersMenuItem");
-                Assert.Equal("2=1", Weights(run, 2));
+                Assert.Equal("2=1", run.Weights(2));
             }
         }
 
@@ -225,8 +217,8 @@ namespace BDEFLayerPlugin2.Tests
                 var layer = Controller(run).LayerList[0].Value;
                 SelectLayers(run, 0);
                 run.Click("EditButton");
-                Assert.Equal("0=0.7 1=0.3", Weights(run, 0));
-                Assert.Equal("0=0.4 1=0.6", Weights(run, 2));
+                Assert.Equal("0=0.7 1=0.3", run.Weights(0));
+                Assert.Equal("0=0.4 1=0.6", run.Weights(2));
                 Assert.Equal(new[] { 1 }, run.Host.View.PMDView.GetSelectedBoneIndices());
                 Assert.True(run.Host.View.PMDViewHelper.WeightEdit.Drawing);
                 Assert.True(run.Get<Button>("CancelEditButton").Enabled);

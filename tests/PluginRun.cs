@@ -136,6 +136,17 @@ namespace BDEFLayerPlugin2.Tests
             return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
         }
 
+        /// <summary>
+        /// A vertex's bone slots in the host's model, as "bone=weight" for each slot with a bone.
+        /// </summary>
+        public string Weights(int vertex)
+        {
+            var model = Host.Pmx.Model;
+            var v = model.Vertex[vertex];
+            return string.Join(" ", new[] { (v.Bone1, v.Weight1), (v.Bone2, v.Weight2), (v.Bone3, v.Weight3), (v.Bone4, v.Weight4) }
+                .Where(slot => slot.Item1 != null).Select(slot => model.Bone.IndexOf(slot.Item1) + "=" + slot.Item2.ToString("0.###")));
+        }
+
         public void SelectVertices(params int[] indices)
         {
             Host.View.PMDView.SetSelectedVertexIndices(indices);

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BDEFLayerPlugin2.SystemUtils;
-using PEPlugin.Pmx;
 using Xunit;
 
 namespace BDEFLayerPlugin2.Tests
@@ -18,12 +17,6 @@ namespace BDEFLayerPlugin2.Tests
             var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
             PluginRun.Get<CustomFileDialog>(run.Get<Form>("xmlPluginForm"), "fileDialog").SetFullPath(path);
             return path;
-        }
-
-        private static string Slots(IPXPmx model, IPXVertex v)
-        {
-            return string.Join(" ", new[] { (v.Bone1, v.Weight1), (v.Bone2, v.Weight2), (v.Bone3, v.Weight3), (v.Bone4, v.Weight4) }
-                .Where(slot => slot.Item1 != null).Select(slot => model.Bone.IndexOf(slot.Item1) + "=" + slot.Item2));
         }
 
         [Fact]
@@ -111,23 +104,21 @@ namespace BDEFLayerPlugin2.Tests
                 var messages = PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneNameRadioButton"));
                 Assert.Equal("ウェイトファイルの読み込みに成功しました。\n読み込めなかったボーン: 1\n読み込めなかった頂点: 1\n読み込めなかったウェイト: 2\n対象頂点: 2\n変更した頂点: 2", messages.Single());
                 var model = run.Host.Pmx.Model;
-                Assert.Equal("2=0.75 1=0.25", Slots(model, model.Vertex[0]));
+                Assert.Equal("2=0.75 1=0.25", run.Weights(0));
                 Assert.True(model.Vertex[0].SDEF);
                 Assert.Equal(new[] { 1f, 2f, 3f }, new[] { model.Vertex[0].SDEF_C.X, model.Vertex[0].SDEF_C.Y, model.Vertex[0].SDEF_C.Z });
                 Assert.Equal(1f, model.Vertex[0].Position.X);
-                Assert.Equal("1=1", Slots(model, model.Vertex[3]));
+                Assert.Equal("1=1", run.Weights(3));
 
                 PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneIndexRadioButton"));
-                model = run.Host.Pmx.Model;
-                Assert.Equal("3=0.75 1=0.25", Slots(model, model.Vertex[0]));
+                Assert.Equal("3=0.75 1=0.25", run.Weights(0));
                 PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneNameERadioButton"));
-                model = run.Host.Pmx.Model;
-                Assert.Equal("2=0.75 1=0.25", Slots(model, model.Vertex[0]));
+                Assert.Equal("2=0.75 1=0.25", run.Weights(0));
 
                 run.SelectVertices(2);
-                var before = Slots(model, model.Vertex[2]);
+                var before = run.Weights(2);
                 PluginRun.Answering(DialogResult.Cancel, () => run.Click("LoadWeightMenuItem"));
-                Assert.Equal(before, Slots(run.Host.Pmx.Model, run.Host.Pmx.Model.Vertex[2]));
+                Assert.Equal(before, run.Weights(2));
                 File.Delete(path);
             }
         }
@@ -145,9 +136,8 @@ namespace BDEFLayerPlugin2.Tests
                 run.SelectVertices(0, 2);
                 PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "VertexPositionRadioButton",
                     ("ExpansionXTextBox", "2"), ("ExpansionYTextBox", "2"), ("ExpansionZTextBox", "2"), ("OffsetYTextBox", "-10"), ("DistanceTextBox", "0.1")));
-                var model = run.Host.Pmx.Model;
-                Assert.Equal("3=0.75 1=0.25", Slots(model, model.Vertex[0]));
-                Assert.Equal("2=0.7 4=0.3", Slots(model, model.Vertex[2]));
+                Assert.Equal("3=0.75 1=0.25", run.Weights(0));
+                Assert.Equal("2=0.7 4=0.3", run.Weights(2));
                 File.Delete(path);
             }
         }

@@ -241,10 +241,12 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 			var sum = tuples.Where(enableCallback).Sum(tuple => tuple.Value);
 
 			// 入力可能な位置の探索
+			// In the order CopyTupleInTuples writes down: the slot that holds the bone, then an
+			// empty slot, then the smallest weight.
 			var targetRef = tuples.FirstOrDefault(
-				tuple =>
-					!enableCallback.Invoke(tuple) ||
-					equalCallback.Invoke(tuple, input)) ??
+				tuple => equalCallback.Invoke(tuple, input)) ??
+				tuples.FirstOrDefault(
+				tuple => !enableCallback.Invoke(tuple)) ??
 					tuples.Aggregate((result, next) =>
 						(result.Value < next.Value) ? result : next);
 
@@ -253,9 +255,11 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 			// 補助変数(置き換えるかどうかの判断)
 			var isEqual = equalCallback.Invoke(targetRef, input);
+			var isEnabled = enableCallback.Invoke(targetRef);
 
 			// 比較判定により入力の取り消し
-			if (compareWithMin && (input.Value < targetRef.Value))
+			// compareWithMin guards the smallest-slot fallback alone.
+			if (compareWithMin && !isEqual && isEnabled && (input.Value < targetRef.Value))
 			{
 				return false;
 			}
@@ -264,6 +268,8 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 				return false;
 			}
 
+			// The weight the other slots hold before the input, which they are scaled from.
+			var rest = sum - (isEnabled ? targetRef.Value : 0);
 			targetRef.Copy(input);
 
 			// 正規化を行わない場合はここで処理終了
@@ -296,9 +302,10 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 				foreach (var tuple in others)
 				{
-					// Otherwise the others are scaled by (sum - new)/sum, for example sum 1 and
-					// new 0.4 scales them by 0.6.
-					tuple.Value *= balance / sum;
+					// Otherwise the others are scaled from what they held to what the input
+					// leaves, (sum - new)/(sum - old), so the total stays: A 0.5 and B 0.5 with A
+					// set to 0.8 scales B by 0.4, to 0.2. Others holding nothing stay at 0.
+					tuple.Value = rest > float.Epsilon ? tuple.Value * balance / rest : 0;
 				}
 			}
 

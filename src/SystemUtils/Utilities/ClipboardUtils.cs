@@ -18,7 +18,9 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <returns>文字列型データが存在することの真偽値</returns>
         public static bool ContainsTextData()
         {
-            return Clipboard.ContainsData(DataFormats.Text);
+            // Read as Unicode text: Mono hands the plain Text format back with non-ASCII
+            // characters (bone names) turned into '?'.
+            return Clipboard.ContainsData(DataFormats.UnicodeText);
         }
 
         /// <summary>クリップボードがテキストもしくはnull</summary>
@@ -26,7 +28,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         public static string GetTextData()
         {
             // This returns null rather than an empty string when the clipboard holds no text.
-            return ContainsTextData() ? (string)Clipboard.GetData(DataFormats.Text) : null;
+            return ContainsTextData() ? (string)Clipboard.GetData(DataFormats.UnicodeText) : null;
         }
 
         /// <summary>クリップボードテキストをセット</summary>

@@ -117,6 +117,10 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                 //閾値を超えないウェイトは削除
                 var renewWeights = Enumerable.Range( 0 , node.Weights.Length ).Select( ( index ) => new { index = index, value = node.Weights[index].AfterValue } ).Where(a=>a.value > threshold ).OrderByDescending(a=>a.value).Select( a => new WeightTuple( boneArray[a.index], -1, a.value ) ).ToList();
 
+                // Only the four largest fit a vertex; they are cut before normalizing so that what is
+                // written sums to 1.
+                renewWeights.LimitSize( VertexUtils.WeightNumber );
+
                 //足りなければ値なしウェイトのタプルを追加
                 while ( renewWeights.Count < VertexUtils.WeightNumber )
                 {
