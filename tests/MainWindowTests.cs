@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BDEFLayerPlugin2.PluginForms.BDEFLayer;
 using BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin;
+using BDEFLayerPlugin2.SystemUtils;
 using Xunit;
 
 namespace BDEFLayerPlugin2.Tests
@@ -188,22 +189,26 @@ namespace BDEFLayerPlugin2.Tests
         }
 
         [Fact]
-        public void ApplyBlendsTheLayersIntoTheModelWithinTheLimit()
+        public void ApplyBlendsTheLayersIntoTheModelWithinTheThresholdAndLimit()
         {
             using (var run = new PluginRun())
             {
-                Project(run, new[] { 0, 2 }, new[] { 1f, 0.25f }, new[] { 0f, 1f }, new[] { 0.5f, 0.5f });
+                Project(run, new[] { 0, 2 }, new[] { 1f, 0.25f }, new[] { 0f, 1f }, new[] { 0f, 0.5f }, new[] { 0.5f, 0.5f });
                 var layers = Controller(run).LayerList.Select(item => item.Value).ToArray();
                 layers[0].BoneIndices = new[] { 1 };
                 layers[1].BoneIndices = new[] { 2 };
                 layers[2].BoneIndices = new[] { 3 };
-                layers[2].BlendMode = Blend.Mode.None;
+                layers[3].BoneIndices = new[] { 4 };
+                layers[3].BlendMode = Blend.Mode.None;
                 run.Click("ApplyLayersButton");
                 Assert.Equal("1=1", run.Weights(0));
-                Assert.Equal("2=0.8 1=0.2", run.Weights(2));
+                Assert.Equal("2=0.571 3=0.286 1=0.143", run.Weights(2));
 
-                run.Get<NumericUpDown>("LimitTotalUpDown").Value = 1;
+                run.Get<TextBox>("ThresholdTextBox").Text = "0.2";
                 run.Click("ApplyLayersMenuItem");
+                Assert.Equal("2=0.667 3=0.333", run.Weights(2));
+                run.Get<NumericUpDown>("LimitTotalUpDown").Value = 1;
+                run.Click("ApplyLayersButton");
                 Assert.Equal("2=1", run.Weights(2));
             }
         }
@@ -298,10 +303,17 @@ namespace BDEFLayerPlugin2.Tests
         {
             using (var run = new PluginRun())
             {
-                var path = System.IO.Path.GetTempFileName();
+                var fileDialog = run.Get<CustomFileDialog>("fileDialog");
+                void SaveAndLoad()
+                {
+                    fileDialog.SetFullPath(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml"));
+                    PluginRun.Answering(DialogResult.OK, () => run.Click("SaveProjectMenuItem"));
+                    PluginRun.Answering(DialogResult.OK, () => run.Click("InitializePluginMenuItem"));
+                    PluginRun.Answering(DialogResult.OK, () => run.Click("LoadProjectMenuItem"));
+                    System.IO.File.Delete(fileDialog.FullPath);
+                }
                 var controller = Controller(run);
-                controller.SaveProject(path);
-                controller.LoadProject(path);
+                SaveAndLoad();
                 Assert.Equal(0, controller.CurrentProject.VertexCount);
                 Assert.Empty(controller.LayerList);
 
@@ -314,9 +326,7 @@ namespace BDEFLayerPlugin2.Tests
                 layers[1].Selector = 0;
                 run.Get<NumericUpDown>("LimitTotalUpDown").Value = 3;
                 run.Get<TextBox>("ThresholdTextBox").Text = "0.125";
-                controller.SaveProject(path);
-                PluginRun.Answering(DialogResult.OK, () => run.Click("InitializePluginMenuItem"));
-                controller.LoadProject(path);
+                SaveAndLoad();
 
                 var project = controller.CurrentProject;
                 Assert.Equal(3, project.LimitTotal);
@@ -334,7 +344,6 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal(new[] { 0.5f, 0f }, loaded[1].Weights);
                 Assert.Empty(loaded[1].BoneIndices);
                 Assert.Equal(0, loaded[1].Selector);
-                System.IO.File.Delete(path);
             }
         }
 

@@ -172,6 +172,9 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal("BDEFLayer(64bit)", run.Main.Text);
                 run.Get<TextBox>("BoneNumberTextBox").Text = "1,2";
                 Assert.Equal("上半身,左腕", run.Get<Label>("BoneNameLabel").Text);
+                run.Host.Pmx.Model.Bone[2].Name = "ひだりうで";
+                run.Click("BoneNameUpdateButton");
+                Assert.Equal("上半身,ひだりうで", run.Get<Label>("BoneNameLabel").Text);
             }
         }
 
