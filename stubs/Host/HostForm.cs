@@ -56,7 +56,7 @@ namespace PEHost
             return list;
         }
 
-        private static string Name(IPXBone bone, IPXPmx model)
+        private static string BoneName(IPXBone bone, IPXPmx model)
         {
             return bone == null ? "-" : model.Bone.IndexOf(bone) + ":" + bone.Name;
         }
@@ -70,11 +70,11 @@ namespace PEHost
                 shown = model;
                 Fill(vertices, model.Vertex.Select(v => new[] { v.Position.ToString(), v.Normal.ToString(), v.SDEF ? "SDEF" : v.QDEF ? "QDEF" : "BDEF",
                     string.Join(" ", new[] { (v.Bone1, v.Weight1), (v.Bone2, v.Weight2), (v.Bone3, v.Weight3), (v.Bone4, v.Weight4) }
-                        .Where(w => w.Item1 != null).Select(w => Name(w.Item1, model) + "=" + w.Item2.ToString("0.###"))) }));
+                        .Where(w => w.Item1 != null).Select(w => BoneName(w.Item1, model) + "=" + w.Item2.ToString("0.###"))) }));
                 Fill(faces, model.Material.SelectMany(m => m.Faces.Select(f => new[] { m.Name,
                     string.Join(",", new[] { f.Vertex1, f.Vertex2, f.Vertex3 }.Select(v => model.Vertex.IndexOf(v))) })));
-                Fill(bones, model.Bone.Select(b => new[] { b.Name, b.NameE, b.Position.ToString(), Name(b.Parent, model), Axes(b) }));
-                Fill(bodies, model.Body.Select(b => new[] { b.Name, b.NameE, Name(b.Bone, model), b.Group.ToString(),
+                Fill(bones, model.Bone.Select(b => new[] { b.Name, b.NameE, b.Position.ToString(), BoneName(b.Parent, model), Axes(b) }));
+                Fill(bodies, model.Body.Select(b => new[] { b.Name, b.NameE, BoneName(b.Bone, model), b.Group.ToString(),
                     string.Join(",", Enumerable.Range(0, b.PassGroup.Length).Where(g => b.PassGroup[g])) }));
                 Fill(joints, model.Joint.Select(j => new[] { j.Name, j.NameE, j.BodyA?.Name ?? "-", j.BodyB?.Name ?? "-" }));
             }
@@ -85,7 +85,7 @@ namespace PEHost
             Select(bodies, view.GetSelectedBodyIndices());
             Select(joints, view.GetSelectedJointIndices());
             var weightEdit = host.View.PMDViewHelper.WeightEdit;
-            status.Text = weightEdit.Drawing ? "ウェイト描画中: ボーン " + Name(model.Bone.ElementAtOrDefault(1), model) : "";
+            status.Text = weightEdit.Drawing ? "ウェイト描画中: ボーン " + BoneName(model.Bone.ElementAtOrDefault(1), model) : "";
             refreshing = false;
         }
 
