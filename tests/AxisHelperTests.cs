@@ -26,23 +26,10 @@ namespace BDEFLayerPlugin2.Tests
             return run.Host.Pmx.Model.Bone[index];
         }
 
-        private static string Text(V3 v)
-        {
-            return string.Format("{0:0.###},{1:0.###},{2:0.###}", v.X, v.Y, v.Z);
-        }
-
-        private static void Row(Form form, string row, params string[] values)
-        {
-            foreach (var (axis, value) in new[] { "X", "Y", "Z" }.Zip(values, (axis, value) => (axis, value)))
-            {
-                PluginRun.Get<TextBox>(form, row + axis + "TextBox").Text = value;
-            }
-        }
-
         private static string LocalX(PluginRun run, int index)
         {
             Bone(run, index).GetLocalAxis(out var x, out var y, out var z);
-            return Text(x) + " " + Text(z);
+            return PluginRun.Text(x) + " " + PluginRun.Text(z);
         }
 
         [Fact]
@@ -74,8 +61,8 @@ namespace BDEFLayerPlugin2.Tests
                 Bone(run, 5).FixAxis = new V3();
                 var form = Open(run, "FixAxisRadioButton", 4, 5);
                 PluginRun.Press(form, "NormalizeButton");
-                Assert.Equal("0,0.6,0.8", Text(Bone(run, 4).FixAxis));
-                Assert.Equal("0,0,1", Text(Bone(run, 5).FixAxis));
+                Assert.Equal("0,0.6,0.8", PluginRun.Text(Bone(run, 4).FixAxis));
+                Assert.Equal("0,0,1", PluginRun.Text(Bone(run, 5).FixAxis));
 
                 Bone(run, 2).SetLocalAxis(new V3(1, 0.5f, 0), new V3(0, 0, 1));
                 PluginRun.Get<RadioButton>(form, "LocalAxisRadioButton").Checked = true;
@@ -94,12 +81,12 @@ namespace BDEFLayerPlugin2.Tests
                 var axis = PluginRun.Get<ComboBox>(form, "AxisTypeComboBox");
                 var angle = PluginRun.Get<TextBox>(form, "AngleTextBox");
                 axis.SelectedIndex = 0;
-                Row(form, "SpecifiedAxis", "0", "1", "0");
+                PluginRun.Row(form, "SpecifiedAxis", "0", "1", "0");
                 PluginRun.Press(form, "RotateButton");
-                Assert.Equal("1,0,0", Text(Bone(run, 6).ToOffset));
+                Assert.Equal("1,0,0", PluginRun.Text(Bone(run, 6).ToOffset));
                 angle.Text = "90";
                 PluginRun.Press(form, "RotateButton");
-                Assert.Equal("0,0,-1", Text(Bone(run, 6).ToOffset));
+                Assert.Equal("0,0,-1", PluginRun.Text(Bone(run, 6).ToOffset));
 
                 // Bone 4's fixed axis (1, 0, 0) about its local Z; bone 2's local axes about its
                 // tail direction, towards bone 4 along X.
@@ -108,7 +95,7 @@ namespace BDEFLayerPlugin2.Tests
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 4 });
                 axis.SelectedIndex = 3;
                 PluginRun.Press(form, "RotateButton");
-                Assert.Equal("0,1,0", Text(Bone(run, 4).FixAxis));
+                Assert.Equal("0,1,0", PluginRun.Text(Bone(run, 4).FixAxis));
                 PluginRun.Get<RadioButton>(form, "LocalAxisRadioButton").Checked = true;
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 2 });
                 axis.SelectedIndex = 5;
@@ -123,27 +110,27 @@ namespace BDEFLayerPlugin2.Tests
             using (var run = new PluginRun())
             {
                 var form = Open(run, "FixAxisRadioButton", 4);
-                Row(form, "Scale", "2", "3", "4");
+                PluginRun.Row(form, "Scale", "2", "3", "4");
                 PluginRun.Press(form, "ScaleButton");
-                Assert.Equal("2,0,0", Text(Bone(run, 4).FixAxis));
+                Assert.Equal("2,0,0", PluginRun.Text(Bone(run, 4).FixAxis));
 
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 0, 4 });
                 PluginRun.Press(form, "GetAxisButton");
-                Assert.Equal(new[] { "2", "0", "0" }, new[] { "X", "Y", "Z" }.Select(a => PluginRun.Get<TextBox>(form, "SetAxisX" + a + "TextBox").Text));
-                Row(form, "SetAxisX", "1", "2", "3");
+                Assert.Equal(new[] { "2", "0", "0" }, PluginRun.RowText(form, "SetAxisX"));
+                PluginRun.Row(form, "SetAxisX", "1", "2", "3");
                 PluginRun.Press(form, "SendLocalAxisButton");
-                Assert.Equal("1,2,3", Text(Bone(run, 4).FixAxis));
+                Assert.Equal("1,2,3", PluginRun.Text(Bone(run, 4).FixAxis));
                 Assert.False(Bone(run, 0).IsFixAxis);
 
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 5 });
                 PluginRun.Press(form, "CopyFromMirroredUsingJpButton");
-                Assert.Equal("-1,2,3", Text(Bone(run, 5).FixAxis));
+                Assert.Equal("-1,2,3", PluginRun.Text(Bone(run, 5).FixAxis));
 
                 PluginRun.Get<RadioButton>(form, "ToOffsetRadioButton").Checked = true;
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 3, 7 });
                 Bone(run, 6).ToOffset = new V3(1, 2, 0);
                 PluginRun.Press(form, "CopyFromMirroredUsingEngButton");
-                Assert.Equal("-1,2,0", Text(Bone(run, 7).ToOffset));
+                Assert.Equal("-1,2,0", PluginRun.Text(Bone(run, 7).ToOffset));
                 Assert.Equal("右ひじ", Bone(run, 3).ToBone.Name);
             }
         }
@@ -154,11 +141,11 @@ namespace BDEFLayerPlugin2.Tests
             using (var run = new PluginRun())
             {
                 var form = Open(run, "LocalAxisRadioButton");
-                Row(form, "Scale", "1.5", "2", "-3");
+                PluginRun.Row(form, "Scale", "1.5", "2", "-3");
                 PluginRun.ContextMenu(form, "ScaleLabel", "CopyToClipBoardMenuItem");
                 Assert.Equal("1.5,2,-3", Clipboard.GetText());
                 PluginRun.ContextMenu(form, "SetAxisXLabel", "PasteFromClipBoardMenuItem");
-                Assert.Equal(new[] { "1.5", "2", "-3" }, new[] { "X", "Y", "Z" }.Select(a => PluginRun.Get<TextBox>(form, "SetAxisX" + a + "TextBox").Text));
+                Assert.Equal(new[] { "1.5", "2", "-3" }, PluginRun.RowText(form, "SetAxisX"));
             }
         }
     }

@@ -18,19 +18,9 @@ namespace BDEFLayerPlugin2.Tests
             return run.Get<Form>("normalPluginForm");
         }
 
-        private static void Row(Form form, string row, params string[] values)
-        {
-            var boxes = row == "Normal" ? new[] { "NormalX", "NormalY", "NormalZ" } : new[] { row };
-            foreach (var (box, value) in boxes.Zip(values, (box, value) => (box, value)))
-            {
-                PluginRun.Get<TextBox>(form, box + "TextBox").Text = value;
-            }
-        }
-
         private static string Normal(PluginRun run, int vertex)
         {
-            var n = run.Host.Pmx.Model.Vertex[vertex].Normal;
-            return string.Format("{0:0.###},{1:0.###},{2:0.###}", n.X, n.Y, n.Z);
+            return PluginRun.Text(run.Host.Pmx.Model.Vertex[vertex].Normal);
         }
 
         [Fact]
@@ -40,21 +30,21 @@ namespace BDEFLayerPlugin2.Tests
             {
                 var form = Open(run, 0, 8);
                 PluginRun.Get<CheckBox>(form, "NoConditionCheckBox").Checked = true;
-                Row(form, "Normal", "1", "0", "0");
-                Row(form, "Rate", "0.5");
+                PluginRun.Row(form, "Normal", "1", "0", "0");
+                PluginRun.Row(form, "Rate", "0.5");
                 PluginRun.Press(form, "ChangeByWeightButton");
                 Assert.Equal("0.447,0,-0.894", Normal(run, 0));
 
                 PluginRun.Get<RadioButton>(form, "RotateRadioButton").Checked = true;
                 PluginRun.Get<CheckBox>(form, "NoConditionCheckBox").Checked = false;
-                Row(form, "BoneIndex", "11");
-                Row(form, "Rate", "1");
+                PluginRun.Row(form, "BoneIndex", "11");
+                PluginRun.Row(form, "Rate", "1");
                 PluginRun.Press(form, "ChangeByWeightButton");
                 Assert.Equal("1,0,0", Normal(run, 8));
                 Assert.Equal("0.447,0,-0.894", Normal(run, 0));
 
-                Row(form, "BoneIndex", "1");
-                Row(form, "Rate", "0.5");
+                PluginRun.Row(form, "BoneIndex", "1");
+                PluginRun.Row(form, "Rate", "0.5");
                 run.Host.Pmx.Model.Vertex[0].Normal = new V3(0, 0, -1);
                 PluginRun.Press(form, "ChangeByWeightButton");
                 Assert.Equal("0.707,0,-0.707", Normal(run, 0));
@@ -70,8 +60,8 @@ namespace BDEFLayerPlugin2.Tests
                 PluginRun.Get<RadioButton>(form, "RotateRadioButton").Checked = true;
                 PluginRun.Get<CheckBox>(form, "NoConditionCheckBox").Checked = true;
                 run.Host.Pmx.Model.Vertex[1].Normal = new V3(0, 0, 1);
-                Row(form, "Normal", "0", "0", "-2");
-                Row(form, "Rate", "0.5");
+                PluginRun.Row(form, "Normal", "0", "0", "-2");
+                PluginRun.Row(form, "Rate", "0.5");
                 PluginRun.Press(form, "ChangeByWeightButton");
                 Assert.Equal("0,0,-1", Normal(run, 0));
                 Assert.Equal("0,0,1", Normal(run, 1));
@@ -107,12 +97,12 @@ namespace BDEFLayerPlugin2.Tests
             using (var run = new PluginRun())
             {
                 var form = Open(run);
-                Row(form, "Normal", "1", "2.5", "-3");
+                PluginRun.Row(form, "Normal", "1", "2.5", "-3");
                 PluginRun.ContextMenu(form, "NormalLabel", "CopyToClipBoardMenuItem");
                 Assert.Equal("1,2.5,-3", Clipboard.GetText());
-                Row(form, "Normal", "0", "0", "0");
+                PluginRun.Row(form, "Normal", "0", "0", "0");
                 PluginRun.ContextMenu(form, "NormalLabel", "PasteFromClipBoardMenuItem");
-                Assert.Equal(new[] { "1", "2.5", "-3" }, new[] { "X", "Y", "Z" }.Select(a => PluginRun.Get<TextBox>(form, "Normal" + a + "TextBox").Text));
+                Assert.Equal(new[] { "1", "2.5", "-3" }, PluginRun.RowText(form, "Normal"));
             }
         }
     }

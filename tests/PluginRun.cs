@@ -147,6 +147,32 @@ namespace BDEFLayerPlugin2.Tests
                 .Where(slot => slot.Item1 != null).Select(slot => model.Bone.IndexOf(slot.Item1) + "=" + slot.Item2.ToString("0.###")));
         }
 
+        /// <summary>
+        /// Types into a row of number boxes: one value goes into the row's own box ("Rate" →
+        /// RateTextBox), three into its X, Y and Z boxes ("Scale" → ScaleXTextBox …).
+        /// </summary>
+        public static void Row(Form form, string row, params string[] values)
+        {
+            var boxes = values.Length == 1 ? new[] { row } : new[] { "X", "Y", "Z" }.Select(axis => row + axis);
+            foreach (var (box, value) in boxes.Zip(values, (box, value) => (box, value)))
+            {
+                Get<TextBox>(form, box + "TextBox").Text = value;
+            }
+        }
+
+        /// <summary>
+        /// The texts of a row's X, Y and Z boxes.
+        /// </summary>
+        public static string[] RowText(Form form, string row)
+        {
+            return new[] { "X", "Y", "Z" }.Select(axis => Get<TextBox>(form, row + axis + "TextBox").Text).ToArray();
+        }
+
+        public static string Text(PEPlugin.SDX.V3 v)
+        {
+            return string.Format("{0:0.###},{1:0.###},{2:0.###}", v.X, v.Y, v.Z);
+        }
+
         public void SelectVertices(params int[] indices)
         {
             Host.View.PMDView.SetSelectedVertexIndices(indices);

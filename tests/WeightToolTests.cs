@@ -222,10 +222,10 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal("11 : あたま", PluginRun.Get<ComboBox>(form, "GR_TargetBoneComboBox").Text);
 
                 PluginRun.ContextMenu(form, "GR_StartPositionLabel", "VertexCenterMenuItem");
-                Assert.Equal(new[] { "0", "10", "0" }, new[] { "X", "Y", "Z" }.Select(a => PluginRun.Get<TextBox>(form, "GR_StartPosition" + a + "TextBox").Text));
+                Assert.Equal(new[] { "0", "10", "0" }, PluginRun.RowText(form, "GR_StartPosition"));
                 run.Host.View.PMDView.SetSelectedBoneIndices(new[] { 2, 3 });
                 PluginRun.ContextMenu(form, "GR_EndPositionLabel", "BoneCenterMenuItem");
-                Assert.Equal(new[] { "0", "14", "0" }, new[] { "X", "Y", "Z" }.Select(a => PluginRun.Get<TextBox>(form, "GR_EndPosition" + a + "TextBox").Text));
+                Assert.Equal(new[] { "0", "14", "0" }, PluginRun.RowText(form, "GR_EndPosition"));
                 PluginRun.ContextMenu(form, "GR_EndPositionLabel", "CopyToClipBoardMenuItem");
                 Assert.Equal("0,14,0", Clipboard.GetText());
                 PluginRun.ContextMenu(form, "GR_StartPositionLabel", "PasteFromClipBoardMenuItem");

@@ -12,9 +12,12 @@ namespace BDEFLayerPlugin2.Tests
     /// </summary>
     public class WeightXmlTests
     {
-        private static string PresetFile(PluginRun run)
+        /// <summary>
+        /// The file the XML window's file dialogs open on: the given one, or a new name.
+        /// </summary>
+        private static string PresetFile(PluginRun run, string path = null)
         {
-            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            path = path ?? Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
             PluginRun.Get<CustomFileDialog>(run.Get<Form>("xmlPluginForm"), "fileDialog").SetFullPath(path);
             return path;
         }
@@ -99,7 +102,7 @@ namespace BDEFLayerPlugin2.Tests
             using (var run = new PluginRun())
             {
                 var path = WriteFile();
-                PluginRun.Get<CustomFileDialog>(run.Get<Form>("xmlPluginForm"), "fileDialog").SetFullPath(path);
+                PresetFile(run, path);
                 run.SelectVertices(0, 3);
                 var messages = PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneNameRadioButton"));
                 Assert.Equal("ウェイトファイルの読み込みに成功しました。\n読み込めなかったボーン: 1\n読み込めなかった頂点: 1\n読み込めなかったウェイト: 2\n対象頂点: 2\n変更した頂点: 2", messages.Single());
@@ -132,7 +135,7 @@ namespace BDEFLayerPlugin2.Tests
                 // (1, 10, 0) and file vertex 3 lands 0.05 from it.
                 var path = WriteFile(0.5f, 0.525f);
                 File.WriteAllText(path, File.ReadAllText(path).Replace(",14,0", ",10,0"));
-                PluginRun.Get<CustomFileDialog>(run.Get<Form>("xmlPluginForm"), "fileDialog").SetFullPath(path);
+                PresetFile(run, path);
                 run.SelectVertices(0, 2);
                 PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "VertexPositionRadioButton",
                     ("ExpansionXTextBox", "2"), ("ExpansionYTextBox", "2"), ("ExpansionZTextBox", "2"), ("OffsetYTextBox", "-10"), ("DistanceTextBox", "0.1")));
