@@ -151,7 +151,7 @@ namespace PEPlugin.View
     /// </summary>
     public class RefreshView
     {
-        private readonly PEPluginHost host;
+        protected readonly PEPluginHost host;
 
         internal RefreshView(PEPluginHost host)
         {
@@ -169,12 +169,10 @@ namespace PEPlugin.View
     /// </summary>
     public class PMDView : RefreshView
     {
-        private readonly PEPluginHost host;
         private int[] vertices = new int[0], faces = new int[0], bones = new int[0], bodies = new int[0], joints = new int[0];
 
         internal PMDView(PEPluginHost host) : base(host)
         {
-            this.host = host;
         }
 
         public void UpdateModel() { host.OnChanged(); }
