@@ -189,17 +189,16 @@ namespace PEPlugin.View
         public int[] GetSelectedBodyIndices() { return (int[])bodies.Clone(); }
         public int[] GetSelectedJointIndices() { return (int[])joints.Clone(); }
 
-        public void SetSelectedVertexIndices(int[] indices) { vertices = Select(indices); }
-        public void SetSelectedFaceIndices(int[] indices) { faces = Select(indices); }
-        public void SetSelectedBoneIndices(int[] indices) { bones = Select(indices); }
-        public void SetSelectedBodyIndices(int[] indices) { bodies = Select(indices); }
-        public void SetSelectedJointIndices(int[] indices) { joints = Select(indices); }
+        public void SetSelectedVertexIndices(int[] indices) { Select(ref vertices, indices); }
+        public void SetSelectedFaceIndices(int[] indices) { Select(ref faces, indices); }
+        public void SetSelectedBoneIndices(int[] indices) { Select(ref bones, indices); }
+        public void SetSelectedBodyIndices(int[] indices) { Select(ref bodies, indices); }
+        public void SetSelectedJointIndices(int[] indices) { Select(ref joints, indices); }
 
-        private int[] Select(int[] indices)
+        private void Select(ref int[] selection, int[] indices)
         {
-            var copy = (int[])(indices ?? new int[0]).Clone();
+            selection = (int[])(indices ?? new int[0]).Clone();
             host.OnChanged();
-            return copy;
         }
     }
 
