@@ -65,6 +65,18 @@ namespace BDEFLayerPlugin2.Tests
                 PluginRun.Press(form, "ChangeByWeightButton");
                 Assert.Equal("0,0,-1", Normal(run, 0));
                 Assert.Equal("0,0,1", Normal(run, 1));
+
+                PluginRun.Row(form, "Rate", "1");
+                PluginRun.Press(form, "ChangeByWeightButton");
+                Assert.Equal("0,0,1", Normal(run, 1));
+
+                run.Host.Pmx.Model.Vertex[0].Normal = new V3(-0.7071068f, 0, 0.7071068f);
+                run.Host.Pmx.Model.Vertex[1].Normal = new V3(0.7071068f, 0, -0.7071068f);
+                PluginRun.Row(form, "Normal", "-0.7071068", "0", "0.7071068");
+                PluginRun.Row(form, "Rate", "0.5");
+                PluginRun.Press(form, "ChangeByWeightButton");
+                Assert.Equal("-0.707,0,0.707", Normal(run, 0));
+                Assert.Equal("0.707,0,-0.707", Normal(run, 1));
             }
         }
 

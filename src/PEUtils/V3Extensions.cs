@@ -118,15 +118,15 @@ namespace BDEFLayerPlugin2.PEUtils
 
             double dAlpha = (double)alpha;
             // The dot product uses the normalized copy of a but b as given, so theta is only the
-            // angle between them when b is already unit length; a dot outside [-1, 1] makes Acos
-            // return NaN.
-            double theta = Math.Acos(V3Utils.GetDot(na, b));
+            // angle between them when b is already unit length; float rounding can put the dot
+            // just outside [-1, 1], so it is kept within that range before Acos.
+            double theta = Math.Acos(Math.Max(-1.0, Math.Min(1.0, V3Utils.GetDot(na, b))));
 
             // sin(θ)がゼロ付近の場合は補間できないため何もしない
             double sinTheta = Math.Sin(theta);
-            // Parallel or opposite vectors give sin(theta) near zero, which would divide by zero
-            // below; a stays unchanged and false is returned.
-            if (Math.Abs(sinTheta) < double.Epsilon)
+            // Parallel or opposite vectors give sin(theta) near zero within float precision
+            // (2^-23), which would divide by zero below; a stays unchanged and false is returned.
+            if (Math.Abs(sinTheta) < 1.1920929e-7)
             {
                 return false;
             }
