@@ -55,6 +55,8 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal(new[] { 4, 5 }, Click(run, form, "SelectBDEF4VertexButton", Vertices, new int[0], VertexResult));
                 Assert.Equal(new[] { 2, 4 }, Click(run, form, "SelectVertexFromBoneButton", Bones, new[] { 2 }, VertexResult));
                 Assert.Equal(new[] { 8, 9 }, Click(run, form, "FilterByOverlapVertexButton", Vertices, new[] { 0, 8, 9 }, VertexResult));
+                run.Host.Pmx.Model.Vertex[9].Position.X = 0.0005f;
+                Assert.Equal(new[] { 8, 9 }, Click(run, form, "FilterByOverlapVertexButton", Vertices, new[] { 0, 8, 9 }, VertexResult));
                 Assert.Equal(new[] { 3, 5, 8, 9 }, Click(run, form, "MirrorSelectedVertexButton", Vertices, new[] { 2, 4, 8 }, VertexResult));
             }
         }
@@ -162,8 +164,11 @@ namespace BDEFLayerPlugin2.Tests
                 Highlight(1, 3);
                 Menu("DeleteMenuItem");
                 Assert.Equal(new[] { "Vertex : 2", "Vertex : 2", "Physics : 1" }, list.Items.Cast<object>().Select(item => list.GetItemText(item)));
+                Highlight(1, 2);
                 Menu("UnselectAllMenuItem");
                 Assert.Empty(list.SelectedIndices);
+                PluginRun.Press(form, "SelectFromListBoxButton");
+                Assert.Equal(new[] { 1, 2 }, view.GetSelectedVertexIndices());
             }
         }
     }

@@ -157,6 +157,9 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector
 
         private void UnselectAllMenuItemClick(object sender, EventArgs e)
         {
+            // Under Mono, clearing the bound list moves its current entry to 0, which highlights
+            // entry 0; a second clear, made from entry 0, leaves nothing highlighted.
+            this.SelectionListBox.ClearSelected();
             this.SelectionListBox.ClearSelected();
         }
 

@@ -151,8 +151,9 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
         }
         /// <summary>
         /// Selects vertices that lie within distance of a selected vertex. Each selected vertex is
-        /// checked against a grid of all vertices, and its hits are kept only when it has at least
-        /// two, so a selected vertex that only finds itself adds nothing.
+        /// checked against a grid of all vertices; selected vertices that find a common vertex form
+        /// one group, whose hits are kept only when the group found at least two, so a selected
+        /// vertex that only finds itself adds nothing.
         /// </summary>
         public int[] GetOverlappedVertexIndices(
             int[] indices,
@@ -177,14 +178,15 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
                         )
                     )
                     .GetEnumerableGroupItems()
-                    .SelectMany(
-                        groupItem => groupItem.GetEnumerableJudgeItems(),
-                        (groupItem, judgeItem) => new { groupItem, judgeItem }
+                    .Select(groupItem => groupItem
+                        .GetEnumerableJudgeItems()
+                        .SelectMany(judgeItem => judgeItem.GetEnumerableSourceItems())
+                        .ToArray()
                     )
-                    .Where(a => a.judgeItem.Node.ChildCount >= 2)
+                    .Where(sourceItems => sourceItems.Length >= 2)
                     .SelectMany(
-                        a => a.judgeItem.GetEnumerableSourceItems(),
-                        (a, sourceItem) => sourceItem.Source.Index
+                        sourceItems => sourceItems,
+                        (sourceItems, sourceItem) => sourceItem.Source.Index
                     )
                     .ToArray()
                 );
