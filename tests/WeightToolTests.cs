@@ -125,8 +125,11 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal("4=0.8 6=0.3 2=0.2 1=0.1", run.Weights(0));
 
                 PluginRun.Press(form, "SW_NormalizeButton");
-                Assert.Equal("0.57", PluginRun.Get<TextBox>(form, "SW_WeightTextBox1").Text);
+                Assert.Equal("0.5714286", PluginRun.Get<TextBox>(form, "SW_WeightTextBox1").Text);
                 Assert.Equal("4=0.8 6=0.3 2=0.2 1=0.1", run.Weights(4));
+                PluginRun.Press(form, "SW_OutputButton");
+                var v = run.Host.Pmx.Model.Vertex[4];
+                Assert.Equal(1f, v.Weight1 + v.Weight2 + v.Weight3 + v.Weight4, 5);
                 PluginRun.Press(form, "SW_RestoreButton");
                 Assert.Equal("0.4", PluginRun.Get<TextBox>(form, "SW_WeightTextBox1").Text);
 
@@ -146,6 +149,12 @@ namespace BDEFLayerPlugin2.Tests
                 Bone(form, "MB_BoneAComboBox", 2);
                 Bone(form, "MB_BoneBComboBox", 4);
                 Bone(form, "MB_MiddleBoneComboBox", 13);
+                PluginRun.Get<TabControl>(form, "MainTabControl").SelectedIndex = 2;
+                var slider = PluginRun.Get<TrackBar>(form, "MB_BalanceTrackBar");
+                slider.Value = 25;
+                Assert.Equal("25", PluginRun.Get<TextBox>(form, "MB_BalanceTextBox").Text);
+                Text(form, "MB_BalanceTextBox", "50");
+                Assert.Equal(50, slider.Value);
                 PluginRun.Press(form, "MB_SetWeightButton");
                 Assert.Equal("2=0.5 13=0.5", run.Weights(2));
             }

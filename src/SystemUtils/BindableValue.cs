@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 
 namespace BDEFLayerPlugin2.SystemUtils
@@ -8,9 +7,30 @@ namespace BDEFLayerPlugin2.SystemUtils
     {
         /// <summary>
         /// Raised beside PropertyChanged: bindings that do not listen to INotifyPropertyChanged
-        /// (Mono's) follow this event instead.
+        /// (Mono's) follow this event instead. A Binding that subscribes is watched for its Parse,
+        /// which it raises just before it writes the value.
         /// </summary>
-        public event System.EventHandler ValueChanged;
+        public event System.EventHandler ValueChanged
+        {
+            add
+            {
+                valueChanged += value;
+                var binding = value.Target as Binding;
+                if (binding != null) binding.Parse += OnParse;
+            }
+            remove
+            {
+                valueChanged -= value;
+                var binding = value.Target as Binding;
+                if (binding != null) binding.Parse -= OnParse;
+            }
+        }
+        private System.EventHandler valueChanged;
+
+        /// <summary>The Binding that is writing the value from its control, if any.</summary>
+        private Binding writer;
+        /// <summary>True while the bindings are being told of a change.</summary>
+        private bool notifying;
 
         private T _value;
         public T Value
@@ -18,22 +38,38 @@ namespace BDEFLayerPlugin2.SystemUtils
             get { return _value; }
             set
             {
-                if (SetProperty(ref _value, value) && ValueChanged != null)
+                var from = writer;
+                writer = null;
+                // Mono's Binding writes a control's value back while it pushes a value into that
+                // control (a slider's rounded value, for one); .NET's ignores that write, and so
+                // does this.
+                if (notifying && from != null) return;
+                if (SetProperty(ref _value, value) && valueChanged != null)
                 {
-                    // While a Binding writes the value, the bindings that write it (the control being
-                    // typed in) are not told: Mono's would format it back into that control, which
-                    // .NET's does not. Display-only bindings still are.
-                    var fromBinding = new System.Diagnostics.StackTrace().GetFrames().Any(frame => frame.GetMethod().DeclaringType == typeof(Binding));
-                    foreach (System.EventHandler handler in ValueChanged.GetInvocationList())
+                    // The Binding that wrote the value is not told, so the control being typed in
+                    // keeps its text; .NET's does not format it back either. Every other binding is.
+                    notifying = true;
+                    try
                     {
-                        var binding = handler.Target as Binding;
-                        if (!fromBinding || binding == null || binding.DataSourceUpdateMode == DataSourceUpdateMode.Never)
+                        foreach (System.EventHandler handler in valueChanged.GetInvocationList())
                         {
-                            handler(this, System.EventArgs.Empty);
+                            if (from == null || handler.Target != from)
+                            {
+                                handler(this, System.EventArgs.Empty);
+                            }
                         }
+                    }
+                    finally
+                    {
+                        notifying = false;
                     }
                 }
             }
+        }
+
+        private void OnParse(object sender, ConvertEventArgs e)
+        {
+            writer = sender as Binding;
         }
 
 
