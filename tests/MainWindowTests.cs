@@ -317,6 +317,7 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal(0, controller.CurrentProject.VertexCount);
                 Assert.Empty(controller.LayerList);
 
+                run.Host.Pmx.Model.Vertex[2].Position.X = 3.5f;
                 Project(run, new[] { 0, 2 }, new[] { 0.25f, 1f }, new[] { 0.5f, 0f });
                 var layers = controller.LayerList.Select(item => item.Value).ToArray();
                 layers[0].BoneIndices = new[] { 1, 3 };
@@ -344,6 +345,13 @@ namespace BDEFLayerPlugin2.Tests
                 Assert.Equal(new[] { 0.5f, 0f }, loaded[1].Weights);
                 Assert.Empty(loaded[1].BoneIndices);
                 Assert.Equal(0, loaded[1].Selector);
+
+                // Where a comma is the decimal mark, the file is written and read the same way.
+                PluginRun.InCulture("de-DE", SaveAndLoad);
+                Assert.Equal(0.125f, controller.CurrentProject.Threshold);
+                Assert.Equal(3.5f, controller.CurrentProject.Vertices[1].Position.X);
+                Assert.Equal(0.75f, controller.LayerList[0].Value.Opacity);
+                Assert.Equal(new[] { 0.25f, 1f }, controller.LayerList[0].Value.Weights);
             }
         }
 

@@ -173,6 +173,23 @@ namespace BDEFLayerPlugin2.Tests
             return string.Format("{0:0.###},{1:0.###},{2:0.###}", v.X, v.Y, v.Z);
         }
 
+        /// <summary>
+        /// Runs an action under a culture, as on a machine with that number format.
+        /// </summary>
+        public static void InCulture(string name, Action action)
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         public void SelectVertices(params int[] indices)
         {
             Host.View.PMDView.SetSelectedVertexIndices(indices);

@@ -104,7 +104,9 @@ namespace BDEFLayerPlugin2.Tests
                 var path = WriteFile();
                 PresetFile(run, path);
                 run.SelectVertices(0, 3);
-                var messages = PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneNameRadioButton"));
+                var messages = new System.Collections.Generic.List<string>();
+                // Where a comma is the decimal mark, the file's weights read the same.
+                PluginRun.InCulture("de-DE", () => messages = PluginRun.Answering(DialogResult.OK, () => run.Click("LoadWeightMenuItem"), form => Set(form, "BoneNameRadioButton")));
                 Assert.Equal("ウェイトファイルの読み込みに成功しました。\n読み込めなかったボーン: 1\n読み込めなかった頂点: 1\n読み込めなかったウェイト: 2\n対象頂点: 2\n変更した頂点: 2", messages.Single());
                 var model = run.Host.Pmx.Model;
                 Assert.Equal("2=0.75 1=0.25", run.Weights(0));

@@ -1,5 +1,6 @@
 using PEPlugin.SDX;
 using System;
+using System.Globalization;
 using System.Linq;
 using BDEFLayerPlugin2.PEUtils;
 using BDEFLayerPlugin2.PEUtils.Utilities;
@@ -209,10 +210,10 @@ namespace BDEFLayerPlugin2.PEUtils
         /// <returns></returns>
         public static string ToJoinedString(this V3 target, string separator = DefaultSeparator)
         {
-            // ToString uses the current culture, so with a comma decimal separator the default ","
-            // separator becomes ambiguous on parsing.
+            // The invariant culture keeps "." as the decimal mark, so the default "," separator
+            // stays unambiguous on parsing whatever the user's locale.
             return string.Join(separator,
-                target.X.ToString(), target.Y.ToString(), target.Z.ToString());
+                target.X.ToString(CultureInfo.InvariantCulture), target.Y.ToString(CultureInfo.InvariantCulture), target.Z.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -229,7 +230,7 @@ namespace BDEFLayerPlugin2.PEUtils
             string[] strSplitedValues = str.Split(new string[] { separator }, 3, StringSplitOptions.None);
 
             // Unparsable pieces become 0 through the supplied default.
-            float[] valuesFloatArray = strSplitedValues.Select(splited => ValueUtils.ConvertStringToFloat(splited, 0f))
+            float[] valuesFloatArray = strSplitedValues.Select(splited => ValueUtils.ConvertStringToFloat(splited, 0f, CultureInfo.InvariantCulture))
                 .ToArray();
             int valuesFloatArrayLength = valuesFloatArray.Length;
             target.SetValues(

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace BDEFLayerPlugin2.SystemUtils.Utilities
 {
@@ -20,12 +21,13 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <summary>文字から実数に変換</summary>
         /// <param name="source">文字値</param>
         /// <param name="defaultValue">無効値だった場合の既定値</param>
-        public static float ConvertStringToFloat(this string source, float defaultValue = 0f)
+        /// <param name="provider">数値の書式（nullなら現在のカルチャ）</param>
+        public static float ConvertStringToFloat(this string source, float defaultValue = 0f, IFormatProvider provider = null)
         {
             float result;
-            // Parsing uses the current culture, so the decimal separator depends on the user's
-            // locale.
-            if (!float.TryParse(source, out result)) { return defaultValue; }
+            // Parsing uses the current culture unless a provider is given, so text typed by the
+            // user follows the user's locale while files are read with the invariant culture.
+            if (!float.TryParse(source, NumberStyles.Float | NumberStyles.AllowThousands, provider, out result)) { return defaultValue; }
             return result;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 using BDEFLayerPlugin2.CollectionsUtils;
@@ -396,11 +397,11 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 						project.Layers.Select(layer => {
 							return new System.Xml.Linq.XElement("layer",
 								new System.Xml.Linq.XAttribute("blend", layer.BlendMode.ToString()),
-								new System.Xml.Linq.XAttribute("opacity", layer.Opacity.ToString()),
+								new System.Xml.Linq.XAttribute("opacity", layer.Opacity.ToString(CultureInfo.InvariantCulture)),
 								new System.Xml.Linq.XAttribute("level", layer.Level.ToString()),
 								new System.Xml.Linq.XAttribute("selecter", layer.Selector.ToString()),
 								new System.Xml.Linq.XElement("boneIndices", new System.Xml.Linq.XText(string.Join(JoinSeparator, layer.BoneIndices.Select(index => index.ToString())))),
-								new System.Xml.Linq.XElement("weights", new System.Xml.Linq.XText(string.Join(JoinSeparator, layer.Weights.Select(value => value.ToString()))))
+								new System.Xml.Linq.XElement("weights", new System.Xml.Linq.XText(string.Join(JoinSeparator, layer.Weights.Select(value => value.ToString(CultureInfo.InvariantCulture)))))
 								);
 						}))
 				));
@@ -417,7 +418,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 			var setting = new { vertexCountText = xsetting.Attribute("vertexCount").Value, limitTotal = xsetting.Attribute("limitTotal").Value, threshold = xsetting.Attribute("threshold").Value, indicesText = xsetting.Element("vertexIndices").Value, positionsText = xsetting.Element("vertexPositions").Value };
 
 			project.LimitTotal = ValueUtils.ConvertStringToInt(setting.limitTotal, project.LimitTotal);
-			project.Threshold = ValueUtils.ConvertStringToFloat(setting.threshold, project.Threshold);
+			project.Threshold = ValueUtils.ConvertStringToFloat(setting.threshold, project.Threshold, CultureInfo.InvariantCulture);
 
 			Func<System.Collections.Generic.IEnumerable<float>, PEPlugin.SDX.V3> converter = values => { var v = new PEPlugin.SDX.V3(); v.FromArray(values.ToArray()); return v; };
 			var vertices = project.Vertices;
@@ -427,7 +428,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 			var indices = indicesText.Select(text => ValueUtils.ConvertStringToInt(text, 0)).Distinct();
 			var positionsText = setting.positionsText.Split(new[] { SplitSeparator }, StringSplitOptions.RemoveEmptyEntries);
 			// Positions are stored as flat x,y,z triples and are regrouped in threes.
-			vertices.AddRange(indices.Zip(positionsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0)).Chunk(3).Select(converter), (index, position) => new WeightProject.VertexInfo(index, position)));
+			vertices.AddRange(indices.Zip(positionsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0, CultureInfo.InvariantCulture)).Chunk(3).Select(converter), (index, position) => new WeightProject.VertexInfo(index, position)));
 
 			var xlayers = xproject.Element("layers");
 			var layers = xlayers.Elements("layer");
@@ -437,13 +438,13 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				// If the blend text does not parse, the new layer's default mode is kept.
 				ValueUtils.TryParseToEnum<Blend.Mode>(layerTexts.blendText, out blendMode);
 				layer.BlendMode = blendMode;
-				layer.Opacity = ValueUtils.ConvertStringToFloat(layerTexts.opacityText, layer.Opacity);
+				layer.Opacity = ValueUtils.ConvertStringToFloat(layerTexts.opacityText, layer.Opacity, CultureInfo.InvariantCulture);
 				layer.Level = ValueUtils.ConvertStringToInt(layerTexts.levelText, layer.Level);
 				layer.Selector = ValueUtils.ConvertStringToInt(layerTexts.selecterText, layer.Selector);
 				var boneIndicesText = layerTexts.boneIndicesText.Split(new[] { SplitSeparator }, StringSplitOptions.RemoveEmptyEntries);
 				layer.BoneIndices = boneIndicesText.Select(text => ValueUtils.ConvertStringToInt(text, 0)).Distinct().ToArray();
 				var weightsText = layerTexts.weightsText.Split(SplitSeparator);
-				var weights = weightsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0)).ToArray();
+				var weights = weightsText.Select(text => ValueUtils.ConvertStringToFloat(text, 0, CultureInfo.InvariantCulture)).ToArray();
 				// Only as many weights as both arrays hold are copied; missing values keep the new
 				// layer's defaults, and extra ones are ignored.
 				Array.Copy(weights, layer.Weights, Math.Min(layer.Weights.Length, weights.Length));

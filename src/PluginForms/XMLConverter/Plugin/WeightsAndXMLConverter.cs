@@ -7,6 +7,7 @@ using PEPlugin.Pmx;
 using PEPlugin.SDX;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
@@ -237,7 +238,7 @@ namespace BDEFLayerPlugin2.PluginForms.XMLConverter.Plugin
                 }))
                 {
                     var i = weightXObj.index.Value.ConvertStringToInt(-1);
-                    var weight = weightXObj.value.Value.ConvertStringToFloat(-1);
+                    var weight = weightXObj.value.Value.ConvertStringToFloat(-1, CultureInfo.InvariantCulture);
                     var id = weightXObj.boneId.Value.ConvertStringToInt(-1);
                     // A bad weight fails alone and the vertex is still loaded with its remaining
                     // slots. A negative weight, a slot outside the tuple array and a bone id that
