@@ -167,12 +167,13 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 
 
 			// Order of choice: a matching slot (replaced only if the input outweighs it when
-			// compareWithDup), then an empty slot, then the smallest weight (only if outweighed
-			// when compareWithMin). -1 means nothing was written.
-			if ((equalIndex >= 0) &&
-				(!compareWithDup || (input.Value > tuples[equalIndex].Value)))
+			// compareWithDup, else nothing is written, so the bone never takes a second slot), then
+			// an empty slot, then the smallest weight (only if outweighed when compareWithMin). -1
+			// means nothing was written.
+			if (equalIndex >= 0)
 			{
-				index = equalIndex;
+				if (!compareWithDup || (input.Value > tuples[equalIndex].Value))
+					index = equalIndex;
 			}
 			else if (noneIndex >= 0)
 			{
