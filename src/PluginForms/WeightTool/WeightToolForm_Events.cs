@@ -127,7 +127,10 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
                     }
                 }
                 // 線
-                g.DrawLine(new Pen(Color.White, 1) {EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor}, startPosition, endPosition);
+                using (Pen pen = new Pen(Color.White, 1) {EndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor})
+                {
+                    g.DrawLine(pen, startPosition, endPosition);
+                }
             }
             pictureBox.Invalidate();
         }

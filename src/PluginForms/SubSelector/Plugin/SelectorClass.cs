@@ -39,6 +39,8 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
             case SelectMode.Intersection:
                 source = orig.Intersect(indices).ToArray();
                 break;
+            case SelectMode.None:
+                return;
             default:
                 throw new InvalidOperationException();
             }

@@ -342,12 +342,12 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                 ConnectSet.UnionWith( target.ConnectSet );
                 foreach ( var inner in target.ConnectSet )
                 {
-                    // When the target and this connector were linked, this can leave this
-                    // connector listing itself as a neighbour, which adds its own value again in
-                    // the smoothing average.
                     inner.ConnectSet.Remove( target );
                     inner.ConnectSet.Add( this );
                 }
+                // When the target and this connector were linked, this connector is now among its
+                // own neighbours; it is taken out so its value is not counted twice in the average.
+                ConnectSet.Remove( this );
                 target.Clear();
             }
 
