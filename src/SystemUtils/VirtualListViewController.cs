@@ -31,6 +31,8 @@ namespace BDEFLayerPlugin2.SystemUtils
             ItemList = itemList ?? new BindingList<T>();
             TargetControl = listView ?? new ListView();
             TargetControl.VirtualMode = true;
+            // Items the list already holds are shown from the start.
+            TargetControl.VirtualListSize = ItemList.Count;
             // Keeps VirtualListSize equal to the list count on every change; without it the view
             // would request indices that no longer exist or hide new rows.
             ItemList.ListChanged += 
