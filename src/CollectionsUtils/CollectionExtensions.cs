@@ -56,7 +56,7 @@ namespace BDEFLayerPlugin2.CollectionsUtils
 		/// </summary>
 		/// <param name="source"></param>
 		/// <param name="indices"></param>
-		public static void RemoveByIndice<T>(this IList<T> source, IEnumerable<int> indices)
+		public static void RemoveByIndices<T>(this IList<T> source, IEnumerable<int> indices)
 		{
 			// Removing from the highest index down keeps the lower indices valid, e.g. removing 2
 			// and 5 removes 5 first so 2 still points at the same item.

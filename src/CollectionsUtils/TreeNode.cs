@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using BDEFLayerPlugin2.CollectionsUtils;
-
 namespace BDEFLayerPlugin2.CollectionsUtils
 {
     public class TreeNode<T>

@@ -122,7 +122,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         public void RemoveByIndices(int[] indices)
         {
             MoveItemsInBatch(indices, (items, indices2) => { 
-                items.RemoveByIndice(
+                items.RemoveByIndices(
                     indices2
                 );
             });

@@ -169,7 +169,7 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector
         /// </summary>
         private void DeleteMenuItemClick(object sender, EventArgs e)
         {
-            this.selectionDataSet.RemoveByIndice(this.SelectionListBox.SelectedIndices.Cast<int>());
+            this.selectionDataSet.RemoveByIndices(this.SelectionListBox.SelectedIndices.Cast<int>());
         }
 
         private void SaveSelectionAllMenuItemClick(object sender, EventArgs e)
