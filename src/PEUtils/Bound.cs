@@ -72,14 +72,11 @@ namespace BDEFLayerPlugin2.PEUtils
 		{
 			// Starting at the infinities lets the first point set every bound; with no points Min
 			// stays +Infinity and Max -Infinity, an inverted box.
-			const float Initial = float.NegativeInfinity;
-			const float Initial2 = float.PositiveInfinity;
-
 			float tmpMaxX, tmpMaxY, tmpMaxZ;
-			tmpMaxZ = tmpMaxY = tmpMaxX = Initial;
+			tmpMaxZ = tmpMaxY = tmpMaxX = float.NegativeInfinity;
 
 			float tmpMinX, tmpMinY, tmpMinZ;
-			tmpMinZ = tmpMinY = tmpMinX = Initial2;
+			tmpMinZ = tmpMinY = tmpMinX = float.PositiveInfinity;
 
 			foreach (var point in points)
 			{

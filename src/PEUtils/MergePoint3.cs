@@ -34,7 +34,7 @@ namespace BDEFLayerPlugin2.PEUtils
 			var grid = new UniformGrid3<SourceItem<S>>();
 
 			var sourceItemsAndCenter = sourceSequence
-				.Select((value, index) => new { node = new SourceItem<S>(value), position = getCenter(value) })
+				.Select(value => new { node = new SourceItem<S>(value), position = getCenter(value) })
 				.ToArray();
 
 			var sourceBound = new Bound();
@@ -70,10 +70,7 @@ namespace BDEFLayerPlugin2.PEUtils
 			// An empty grid can match nothing, so an empty tree is returned.
 			if (grid.Count <= 0) return tree;
 
-			int processed = 0;
-			int refolded = 0;
-
-			var judgeItems = judgeSequence.Select((value, index) => new JudgeItem<J, S>(value));
+			var judgeItems = judgeSequence.Select(value => new JudgeItem<J, S>(value));
 
 			var expandItems = judgeItems
 				.Select(judge => new { judge, resultItems = grid.GetEnumerable(getJudgeBound(judge.Source)) })
@@ -84,8 +81,6 @@ namespace BDEFLayerPlugin2.PEUtils
 
 			foreach (var value in expandItems)
 			{
-				processed++;
-
 				// A source already held by another judge joins this judge to that judge's group,
 				// merging whole groups when they differ.
 				if (value.source.Node.hasParent)
@@ -103,7 +98,6 @@ namespace BDEFLayerPlugin2.PEUtils
 						// nothing is lost.
 						newGroup.TakeChildren(oldGroup);
 						oldGroup.Remove();
-						refolded++;
 					}
 
 					// The source moves to this judge only when it is strictly closer than its

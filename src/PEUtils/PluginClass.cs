@@ -122,7 +122,7 @@ namespace BDEFLayerPlugin2.PEUtils
                     view.SetSelectedVertexIndices(indices);
                     break;
                 case PmxObject.Face:
-                    view.SetSelectedFaceIndices(ExpandSelectedFaceIndices(indices).Select(index => (int)index).ToArray());
+                    view.SetSelectedFaceIndices(ExpandSelectedFaceIndices(indices).ToArray());
                     break;
                 case PmxObject.Bone:
                     view.SetSelectedBoneIndices(indices);
@@ -152,7 +152,7 @@ namespace BDEFLayerPlugin2.PEUtils
                 case PmxObject.Vertex:
                     return view.GetSelectedVertexIndices().Distinct().ToArray();
                 case PmxObject.Face:
-                    return CompressSelectedFaceIndices(view.GetSelectedFaceIndices()).Select(index => (int)index).Distinct().ToArray();
+                    return CompressSelectedFaceIndices(view.GetSelectedFaceIndices()).Distinct().ToArray();
                 case PmxObject.Bone:
                     return view.GetSelectedBoneIndices().Distinct().ToArray();
                 case PmxObject.Body:
@@ -212,23 +212,23 @@ namespace BDEFLayerPlugin2.PEUtils
             }
         }
 
-        public static PEPlugin.Pmx.PmxUpdateObject ToPmxUpdateObject(PmxObject source)
+        public static PmxUpdateObject ToPmxUpdateObject(PmxObject source)
         {
             switch (source)
             {
                 case PmxObject.Vertex:
-                    return PEPlugin.Pmx.PmxUpdateObject.Vertex;
+                    return PmxUpdateObject.Vertex;
                 case PmxObject.Face:
-                    return PEPlugin.Pmx.PmxUpdateObject.Face;
+                    return PmxUpdateObject.Face;
                 case PmxObject.Bone:
-                    return PEPlugin.Pmx.PmxUpdateObject.Bone;
+                    return PmxUpdateObject.Bone;
                 case PmxObject.Joint:
-                    return PEPlugin.Pmx.PmxUpdateObject.Joint;
+                    return PmxUpdateObject.Joint;
                 case PmxObject.Material:
-                    return PEPlugin.Pmx.PmxUpdateObject.Material;
+                    return PmxUpdateObject.Material;
                 default:
                     // Body and any unlisted kind map to None.
-                    return PEPlugin.Pmx.PmxUpdateObject.None;
+                    return PmxUpdateObject.None;
             }
         }
     }

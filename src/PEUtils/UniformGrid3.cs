@@ -97,8 +97,7 @@ namespace BDEFLayerPlugin2.PEUtils
                 return -1;
             }
 
-            int index = GetIndexFromGrid(GetGridPosition(position));
-            return index;
+            return GetIndexFromGrid(GetGridPosition(position));
         }
 
         private int GetIndexFromGrid(IntegerV3 grid)

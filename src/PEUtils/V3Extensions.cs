@@ -2,7 +2,6 @@ using PEPlugin.SDX;
 using System;
 using System.Globalization;
 using System.Linq;
-using BDEFLayerPlugin2.PEUtils;
 using BDEFLayerPlugin2.PEUtils.Utilities;
 using BDEFLayerPlugin2.SystemUtils.Utilities;
 
@@ -21,7 +20,7 @@ namespace BDEFLayerPlugin2.PEUtils
         /// <summary>
         /// デフォルトで正規化などの失敗時に設定する値
         /// </summary>
-        private static readonly PEPlugin.SDX.V3 DefaultV3 = new V3(0, 0, 1);
+        private static readonly V3 DefaultV3 = new V3(0, 0, 1);
 
         /// <summary>
         /// 全要素の値を設定します。
@@ -117,7 +116,6 @@ namespace BDEFLayerPlugin2.PEUtils
             V3 na = a.Clone();
             na.Normalize();
 
-            double dAlpha = (double)alpha;
             // The dot product uses the normalized copy of a but b as given, so theta is only the
             // angle between them when b is already unit length; float rounding can put the dot
             // just outside [-1, 1], so it is kept within that range before Acos.
@@ -149,8 +147,8 @@ namespace BDEFLayerPlugin2.PEUtils
             }
 
             // 球面上を線形補間する
-            float sinLeftOfTheta = (float)Math.Sin(theta * (1.0 - dAlpha));
-            float sinRightOfTheta = (float)Math.Sin(theta * dAlpha);
+            float sinLeftOfTheta = (float)Math.Sin(theta * (1.0 - alpha));
+            float sinRightOfTheta = (float)Math.Sin(theta * alpha);
             // Weights are sin((1-alpha)theta)/sin(theta) and sin(alpha theta)/sin(theta); for
             // theta = 90 degrees and alpha = 0.5 both are about 0.707.
             na = ((sinLeftOfTheta * na) + (sinRightOfTheta * b)) / (float)sinTheta;

@@ -129,7 +129,6 @@ namespace BDEFLayerPlugin2.PEUtils
         {
             // Clears the tuple to no bone, index -1 and value 0, making both enabled checks false.
             SetValues(null, -1, 0);
-            return;
         }
 
         /// <summary>

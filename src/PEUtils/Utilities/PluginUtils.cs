@@ -19,7 +19,6 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 			// Yields every index in 0..elementCount-1 not listed in baseIndices, in ascending
 			// order; out-of-range and repeated entries in baseIndices have no effect.
 			return Enumerable.Range(0, elementCount)
-				.Select(index => index)
 				.Except(baseIndices)
 				.ToArray();
 		}

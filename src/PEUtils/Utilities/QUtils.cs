@@ -16,9 +16,9 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 		{
 			// A unit quaternion uses half the angle, for example angle π gives sin 1 and cos 0, so
 			// (axis, 0); axis must be unit length for the result to be unit.
-			var a = angle / 2f;
-			var b = (float)Math.Sin(a);
-			return new Q(axis.X * b, axis.Y * b, axis.Z * b, (float)Math.Cos(a));
+			var halfAngle = angle / 2f;
+			var sin = (float)Math.Sin(halfAngle);
+			return new Q(axis.X * sin, axis.Y * sin, axis.Z * sin, (float)Math.Cos(halfAngle));
 		}
 
 		// 回転量からWに変換

@@ -106,11 +106,11 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 						V3 result = new V3();
 						// Each position is scaled by 1/n before adding, so the result is the mean;
 						// for example 4 points each add a quarter.
-						var half = 1f / positions.Count;
+						var share = 1f / positions.Count;
 						
 						foreach (var position in positions)
 						{
-							result += position * half;
+							result += position * share;
 						}
 
 						return result;

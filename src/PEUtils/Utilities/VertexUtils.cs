@@ -73,7 +73,7 @@ namespace BDEFLayerPlugin2.PEUtils.Utilities
 		}
 
 		// 条件を満たしたウェイト合計での再計算
-		public static void NomralizeTuples(
+		public static void NormalizeTuples(
 			WeightTuple[] tuples,
 			Func<WeightTuple, bool> predicate)
 		{

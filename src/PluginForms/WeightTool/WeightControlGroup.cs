@@ -129,7 +129,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
 
             // Works on copies of the values and writes them back, so the controls change only
             // through FromWeightTuples.
-            VertexUtils.NomralizeTuples(tuples, WeightTuple.IsEnabledByIndex);
+            VertexUtils.NormalizeTuples(tuples, WeightTuple.IsEnabledByIndex);
 
             FromWeightTuples(tuples);
         }

@@ -374,7 +374,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				// Duplicate bones can arise when a bone index appears in more than one level; they
 				// are merged before normalizing so the vertex gets one entry per bone.
 				Utilities.VertexUtils.AddDuplicatesTuples(ttups, WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone);
-				Utilities.VertexUtils.NomralizeTuples(ttups, WeightTuple.IsEnabledByBone);
+				Utilities.VertexUtils.NormalizeTuples(ttups, WeightTuple.IsEnabledByBone);
 				Utilities.VertexUtils.SetWeightsFromTuples(state.Vertex[vertexIndex], ttups);
 			}
 			var changed = project.Vertices.Where(info => state.Vertex.InBounds(info.Index)).Select(info => info.Index).ToArray();

@@ -131,7 +131,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                 var renewWeightArray = renewWeights.ToArray();
 
                 //ウェイトが不自然にならないよう調整
-                VertexUtils.NomralizeTuples( renewWeightArray, WeightTuple.IsEnabledByBone );
+                VertexUtils.NormalizeTuples( renewWeightArray, WeightTuple.IsEnabledByBone );
 
                 //ウェイトを格納
                 foreach ( var vertex in state.Vertex.GetSequenceByIndices( node.Indices ) )
