@@ -31,7 +31,7 @@ namespace BDEFLayerPlugin2
             {
                 // The helper receives the field by reference, so it can reuse or replace the
                 // stored form.
-                WinFormsUtils.CreateAndShowModalessForm(
+                WinFormsUtils.CreateAndShowModelessForm(
                     ref this.pluginForm,
                     () => new BDEFLayerForm(args));
             }

@@ -10,7 +10,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         public delegate T TrackBarToSourceHandler(int trackBarValue);
 
         public delegate object SourceToControlHandler(T sourceValue);
-        public delegate T CotrolToSourceHandler(object controlValue);
+        public delegate T ControlToSourceHandler(object controlValue);
 
         public TrackBar TrackBarControl { get; private set; }
         public Control PairControl { get; private set; }
@@ -34,7 +34,7 @@ namespace BDEFLayerPlugin2.SystemUtils
 
 
         public void AddBinding(SourceToTrackBarHandler sourceToTrackBar, TrackBarToSourceHandler trackBarToSource,
-            SourceToControlHandler sourceToControl, CotrolToSourceHandler controlToSource,
+            SourceToControlHandler sourceToControl, ControlToSourceHandler controlToSource,
             string controlPropertyName)
         {
             // Each call replaces any earlier pair of bindings instead of adding more.

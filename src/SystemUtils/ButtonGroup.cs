@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BDEFLayerPlugin2.SystemUtils
 {
-    public partial class ButtonGroup<T> : IEnumerable
+    public class ButtonGroup<T> : IEnumerable
     {
         public delegate bool ConditionsCallback(Control control);
         public ConditionsCallback Conditions { get; set; }

@@ -10,7 +10,7 @@ using BDEFLayerPlugin2.SystemUtils.Utilities;
 
 namespace BDEFLayerPlugin2.SystemUtils
 {
-    public partial class ComboBoxUniformizer<T> : IEnumerable
+    public class ComboBoxUniformizer<T> : IEnumerable
     {
         public delegate string DisplayFormatCallback(T value, string display, int index);
         public DisplayFormatCallback DisplayFormat { get; set; }

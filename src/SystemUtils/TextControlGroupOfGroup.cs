@@ -168,7 +168,7 @@ namespace BDEFLayerPlugin2.SystemUtils
             // An empty group leaves the clipboard as it was and returns false.
             if (strings.Length > 0) {
                 // The group is written as one clipboard line of comma-separated values.
-                ClipboardUtils.SetMultiText(new[] { strings.ToArray() });
+                ClipboardUtils.SetMultiText(new[] { strings });
                 return true;
             } else {
                 return false;
@@ -178,7 +178,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         /// <summary>操作グループのコントロールにクリップボードからペースト</summary>
         /// <param name="header">ヘッダーコントロール</param>
         /// <returns>コピーが実行された場合はtrueを返す</returns>
-        public bool CopyFromChilpboard(Control header)
+        public bool CopyFromClipboard(Control header)
         {
             // Only the first clipboard line is read. If the clipboard holds no text, the array is
             // empty and nothing is pasted.
@@ -215,7 +215,7 @@ namespace BDEFLayerPlugin2.SystemUtils
         {
             var source = MenuStripUtils.GetSourceControlFromSender(sender);
             if (pairs.ContainsKey(source)) {
-                this.CopyFromChilpboard(source);
+                this.CopyFromClipboard(source);
             }
         }
 

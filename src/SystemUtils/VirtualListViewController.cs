@@ -68,9 +68,8 @@ namespace BDEFLayerPlugin2.SystemUtils
             // use.
             return (
                 from int index in TargetControl.SelectedIndices 
-                 let i = index
-                orderby i
-                 select i
+                orderby index
+                select index
             ).ToArray();
         }
 
@@ -83,9 +82,8 @@ namespace BDEFLayerPlugin2.SystemUtils
             
             return (
                 from int index in TargetControl.SelectedIndices 
-                 let i = index
-                orderby i
-                 select i
+                orderby index
+                select index
             ).First();
         }
 
@@ -121,27 +119,27 @@ namespace BDEFLayerPlugin2.SystemUtils
 
         public void RemoveByIndices(int[] indices)
         {
-            MoveItemsInBatch(indices, (items, indices2) => { 
+            MoveItemsInBatch(indices, (items, itemIndices) => { 
                 items.RemoveByIndices(
-                    indices2
+                    itemIndices
                 );
             });
         }
 
         public void MoveUpByIndices(int[] indices)
         {
-            MoveItemsInBatch(indices, (items, indices2) => { 
+            MoveItemsInBatch(indices, (items, itemIndices) => { 
                 items.MoveUpOneByIndices(
-                    indices2
+                    itemIndices
                 );
             });
         }
 
         public void MoveDownByIndices(int[] indices)
         {
-            MoveItemsInBatch(indices, (items, indices2) => { 
+            MoveItemsInBatch(indices, (items, itemIndices) => { 
                 items.MoveDownOneByIndices(
-                    indices2
+                    itemIndices
                 );
             });
         }

@@ -459,19 +459,19 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
 		{
 			// Passes the field by ref so the helper can create the form on first use and store it
 			// back.
-			WinFormsUtils.CreateAndShowModalessForm<SelectForm>(ref this.selectPluginForm, () => new SelectForm(this.pluginHost), null, this);
+			WinFormsUtils.CreateAndShowModelessForm<SelectForm>(ref this.selectPluginForm, () => new SelectForm(this.pluginHost), null, this);
 		}
 		private void AxisPluginMenuItemClick(Object sender, EventArgs e)
 		{
-			WinFormsUtils.CreateAndShowModalessForm<AxisControllerForm>(ref this.axisPluginForm, () => new AxisControllerForm(this.pluginHost), null, this);
+			WinFormsUtils.CreateAndShowModelessForm<AxisControllerForm>(ref this.axisPluginForm, () => new AxisControllerForm(this.pluginHost), null, this);
 		}
 		private void WeightPluginMenuItemClick(Object sender, EventArgs e)
 		{
-			WinFormsUtils.CreateAndShowModalessForm<WeightToolForm>(ref this.weightPluginForm, () => new WeightToolForm(this.pluginHost), null, this);
+			WinFormsUtils.CreateAndShowModelessForm<WeightToolForm>(ref this.weightPluginForm, () => new WeightToolForm(this.pluginHost), null, this);
 		}
 		private void NormalPluginMenuItemClick(Object sender, EventArgs e)
 		{
-			WinFormsUtils.CreateAndShowModalessForm<NormalToolForm>(ref this.normalPluginForm, () => new NormalToolForm(this.pluginHost), null, this);
+			WinFormsUtils.CreateAndShowModelessForm<NormalToolForm>(ref this.normalPluginForm, () => new NormalToolForm(this.pluginHost), null, this);
 		}
 		#endregion
 

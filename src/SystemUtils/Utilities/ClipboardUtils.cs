@@ -10,7 +10,7 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <summary>カンマとタブのみの文字列集合に設定された区切り文字</summary>
         private const string DefaultSeparator = ",";
         /// <summary>カンマとタブのみの文字列集合に設定された改行文字</summary>
-        private const string DefaultIndention = "\r\n";
+        private const string DefaultLineBreak = "\r\n";
 
         #region Operation
 
@@ -47,38 +47,38 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <param name="source">コピー内容の二重配列</param>
         /// <param name="residual">残留させるならtrue</param>
         /// <param name="separator">横区切り文字列</param>
-        /// <param name="indention">改行文字列</param>
-        public static void SetMultiText(string[][] source, bool residual = true, string separator = DefaultSeparator, string indention = DefaultIndention)
+        /// <param name="lineBreak">改行文字列</param>
+        public static void SetMultiText(string[][] source, bool residual = true, string separator = DefaultSeparator, string lineBreak = DefaultLineBreak)
         {
             // Each inner array becomes one line. Example: {{"1","2"},{"3"}} gives "1,2\r\n3".
             // Values that contain the separator are not escaped.
             var lines = source.Select(column => { return string.Join(separator, column); }).ToArray();
-            var text = string.Join(indention, lines);
+            var text = string.Join(lineBreak, lines);
 
-            if (text.Length > 0) { SetText(string.Join(indention, lines), residual); }
+            if (text.Length > 0) { SetText(text, residual); }
         }
 
         /// <summary>クリップボードの文字列セットを二重配列に変換して取得</summary>
         /// <param name="lineCount">読み込む行数の限界値</param>
-        /// <param name="rowCount">読み込む列数の限界値</param>
+        /// <param name="columnCount">読み込む列数の限界値</param>
         /// <param name="separator">横区切り文字列</param>
-        /// <param name="indention">改行文字列</param>
+        /// <param name="lineBreak">改行文字列</param>
         /// <returns>二重配列に変換したクリップボード</returns>
-        public static string[][] GetMultiText(int lineCount = -1, int rowCount = -1, string separator = DefaultSeparator, string indention = DefaultIndention)
+        public static string[][] GetMultiText(int lineCount = -1, int columnCount = -1, string separator = DefaultSeparator, string lineBreak = DefaultLineBreak)
         {
             if (!ContainsTextData()) { return new string[][] { }; }
 
             var text = GetTextData();
-            // Only the exact indention string splits lines, so text that uses "\n" alone stays one
+            // Only the exact lineBreak string splits lines, so text that uses "\n" alone stays one
             // line.
-            var rowStrings = text.Split(new[] { indention }, StringSplitOptions.None);
+            var lineStrings = text.Split(new[] { lineBreak }, StringSplitOptions.None);
             // 制限つき行数
-            var rows = (lineCount >= 0) ? Math.Min(lineCount, rowStrings.Length) : rowStrings.Length;
-            var answer = new string[rows][];
-            for (int i = 0; i < rows; i++) {
-                var columnStrings = rowStrings[i].Split(new[] { separator }, StringSplitOptions.None);
+            var lines = (lineCount >= 0) ? Math.Min(lineCount, lineStrings.Length) : lineStrings.Length;
+            var answer = new string[lines][];
+            for (int i = 0; i < lines; i++) {
+                var columnStrings = lineStrings[i].Split(new[] { separator }, StringSplitOptions.None);
                 // 制限つき列数
-                if (rowCount >= 0) { Array.Resize(ref columnStrings, Math.Min(rowCount, columnStrings.Length)); }
+                if (columnCount >= 0) { Array.Resize(ref columnStrings, Math.Min(columnCount, columnStrings.Length)); }
                 // The spaces around each value are trimmed, so "1, 2" reads as "1" and "2".
                 answer[i] = columnStrings.Select(column => { return column.Trim(); }).ToArray();
             }

@@ -36,16 +36,16 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
             k => k,
             k => k * k,
             k => k * (2.0f - k),
-            k => { if ((k *= 2.0f) < 1) return 0.5f * k * k; float L = --k; return -0.5f * (L * (k - 2) - 1); },
+            k => { if ((k *= 2.0f) < 1) return 0.5f * k * k; --k; return -0.5f * (k * (k - 2) - 1); },
             k => k * k * k * k * k,
-            k => { float L = --k; return L* k*k*k*k + 1; },
-            k => { if ((k *= 2.0f) < 1) return 0.5f * k * k * k * k * k;float L = (k -= 2); return 0.5f * (L* k*k*k*k + 2);},
+            k => { --k; return k * k * k * k * k + 1; },
+            k => { if ((k *= 2.0f) < 1) return 0.5f * k * k * k * k * k; k -= 2; return 0.5f * (k * k * k * k * k + 2);},
             k => 1.0f - (float)Math.Cos(k * Math.PI / 2.0f),
             k => (float)Math.Sin(k * Math.PI / 2.0f),
             k => 0.5f * (1.0f - (float)Math.Cos(Math.PI * k)),
             k => 1f - (float)Math.Sqrt(1f -  k * k),
-            k => { float L = --k; return (float)Math.Sqrt(1f - L * k); },
-            k => { if ((k *= 2f) < 1) return  - 0.5f * ((float)Math.Sqrt(1f - k * k) - 1);float L = (k -= 2); return  0.5f * ((float)Math.Sqrt(1f - L * k) + 1);},
+            k => { --k; return (float)Math.Sqrt(1f - k * k); },
+            k => { if ((k *= 2f) < 1) return  - 0.5f * ((float)Math.Sqrt(1f - k * k) - 1); k -= 2; return  0.5f * ((float)Math.Sqrt(1f - k * k) + 1);},
         };
     }
 }

@@ -30,16 +30,16 @@ namespace BDEFLayerPlugin2.SystemUtils.Utilities
         /// <summary>モードレスフォームを作成して表示</summary>
         /// <typeparam name="T">Formクラスのサブクラス</typeparam>
         /// <param name="form">オブジェクト変数を参照渡し</param>
-        /// <param name="creater">表示する型の初期化関数</param>
+        /// <param name="creator">表示する型の初期化関数</param>
         /// <param name="owner">親フォーム（新窓が表示される位置に関連）</param>
         /// <param name="center">依存するコントロールの位置</param>
         /// <returns>表示しているフォーム</returns>
-        public static T CreateAndShowModalessForm<T>(ref T form, Func<T> creater, Form owner = null, Form center = null) where T : Form
+        public static T CreateAndShowModelessForm<T>(ref T form, Func<T> creator, Form owner = null, Form center = null) where T : Form
         {
             // A new form is created only when none exists or the old one was disposed. Otherwise
             // the existing window is shown again, and the owner and position are not set again.
             if (form == null || form.IsDisposed) {
-                form = creater();
+                form = creator();
                 SetOwnerAndStartPosition(form, owner, center);
             }
             ShowOrVisibleModeless(form);
