@@ -310,9 +310,9 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController
         {
             Func<Int32[], Int32[]> proc;
 
-            // The first checked radio button decides the target; if none is checked the cast gives
-            // None and the edit is refused below.
-            switch ((EditingTarget)this.editingButtonGroup.FirstOrDefault())
+            // The first checked radio button decides the target; if none is checked, FirstOrDefault
+            // gives None and the edit is refused below.
+            switch (this.editingButtonGroup.FirstOrDefault())
             {
                 case EditingTarget.LocalAxis:
                     proc = editLocalAxis;
@@ -364,8 +364,6 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController
         /// </summary>
         private Plugin.AxisControllerClass.GetRefToAxisDelegate CreateAxisUtil(AxisMode mode)
         {
-            var offsetAxisGetRefDelegate = default(Plugin.AxisControllerClass.GetRefToAxisDelegate);
-
             switch (mode)
             {
                 // The typed axis is read once here, at click time, and the same vector is shared
@@ -388,13 +386,8 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController
                 case AxisMode.FixAxis:
                     return (state, bone) => bone.IsFixAxis ? bone.FixAxis : null;
 
-                // The local is always null at this point, so a new delegate is built on every
-                // call.
                 case AxisMode.Offset:
-                    if (offsetAxisGetRefDelegate == null)
-                        offsetAxisGetRefDelegate = (state, bone) => offsetAxisController.checkEnabledBone(bone) ? offsetAxisController.CreateVector(bone) : null;
-
-                    return offsetAxisGetRefDelegate;
+                    return (state, bone) => offsetAxisController.checkEnabledBone(bone) ? offsetAxisController.CreateVector(bone) : null;
 
                 default:
                     throw new InvalidOperationException();
@@ -432,7 +425,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController
 
         #endregion
 
-        #region ComponentTector で作成されたコード
+        #region Windows フォーム デザイナで生成されたコード
 
         private System.ComponentModel.IContainer components;
 

@@ -92,32 +92,32 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
                     pair => new
                     {
                         Name = nameTool.GetMirrorName(nameTool.GetBoneName(pair.Value)),
-                        Source1 = pair,
+                        Target = pair,
                     }
                 )
                 .Select(
                     a => new
                     {
-                        Bone2 = state.Bone.FirstOrDefault(bone => nameTool.GetBoneName(bone) == a.Name),
-                        Source1 = a.Source1,
+                        Mirror = state.Bone.FirstOrDefault(bone => nameTool.GetBoneName(bone) == a.Name),
+                        Target = a.Target,
                     }
                 )
                 .Where(
-                    a => a.Bone2 != null && conditions(state, a.Source1.Value, a.Bone2)
+                    a => a.Mirror != null && conditions(state, a.Target.Value, a.Mirror)
                 )
                 .Select(
                     a => new
                     {
-                        Source1 = a,
-                        Source2 = getSource(state, nameTool, a.Bone2),
+                        Target = a.Target,
+                        Source = getSource(state, nameTool, a.Mirror),
 
                     }
                 )
                 .Where(
-                    a => a.Source2 != null
+                    a => a.Source != null
                 )
                 .Select(
-                    a => new Tuple<int, PEPlugin.Pmx.IPXBone, object>(a.Source1.Source1.Index, a.Source1.Source1.Value, a.Source2)
+                    a => new Tuple<int, PEPlugin.Pmx.IPXBone, object>(a.Target.Index, a.Target.Value, a.Source)
                 )
                 .ToArray();
 

@@ -79,7 +79,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
                         // Reflects the axis across the X axis to suit the opposite side, for
                         // example (1, 2, 3) becomes (-1, 2, 3) if only X is negated.
                         orig.MirroringXAxis();
-                        return orig as object;
+                        return orig;
                     },
                 (state, dest, source) =>
                     {

@@ -100,7 +100,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
                         axis.Vx.MirroringXAxis();
                         axis.Vy.MirroringXAxis();
                         axis.Vz.MirroringXAxis();
-                        return axis as object;
+                        return axis;
                     },
                 (state, dest, source) =>
                     {

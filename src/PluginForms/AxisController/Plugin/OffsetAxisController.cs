@@ -1,5 +1,5 @@
 using PEPlugin;
-using B = PEPlugin.Pmx;
+using PEPlugin.Pmx;
 namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
 {
     using BDEFLayerPlugin2.CollectionsUtils;
@@ -16,8 +16,8 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
 
         public int[] SendAxis(int[] indices, V3 axis)
         {
-            return this.ChangeAndUpdateBones(indices, (p,bone) => checkEnabledBone(bone),
-                                                      (p, bone) =>
+            return this.ChangeAndUpdateBones(indices, (state, bone) => checkEnabledBone(bone),
+                                                      (state, bone) =>
             {
                 bone.ToOffset.Copy(axis);
             });
@@ -29,7 +29,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         /// </summary>
         public int[] GetFirstAxis(int[] indices, out V3 axis)
         {
-            var bone = this.FindBone(indices, (p,bone) => checkEnabledBone(bone));
+            var bone = this.FindBone(indices, (state, bone) => checkEnabledBone(bone));
             if (bone != null)
             {
                 axis = CreateVector(bone.Value);
@@ -42,7 +42,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
             }
         }
 
-        public override bool checkEnabledBone(B.IPXBone bone)
+        public override bool checkEnabledBone(IPXBone bone)
         {
             return true;
         }
@@ -51,7 +51,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         /// When a tail bone is set, the direction is the vector from this bone to it, so ToOffset
         /// is ignored. For example, positions (1,2,0) and (1,5,0) give (0,3,0).
         /// </summary>
-        public V3 CreateVector(B.IPXBone bone)
+        public V3 CreateVector(IPXBone bone)
         {
             if (bone.ToBone != null)
             {
@@ -67,8 +67,8 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         public class CopySource
         {
             public V3 ToOffset { get; private set; }
-            public B.IPXBone ToBone { get; private set; }
-            public CopySource(V3 offset, B.IPXBone bone)
+            public IPXBone ToBone { get; private set; }
+            public CopySource(V3 offset, IPXBone bone)
             {
                 ToOffset = offset;
                 ToBone = bone;
@@ -76,8 +76,8 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         }
         public override int[] Rotate(int[] indices, float radian, GetRefToAxisDelegate getRef)
         {
-            return this.RotateAndUpdateBones(indices, radian, (p, bone) => checkEnabledBone(bone),
-                                                getRef, (p, bone, quat) =>
+            return this.RotateAndUpdateBones(indices, radian, (state, bone) => checkEnabledBone(bone),
+                                                getRef, (state, bone, quat) =>
             {
                 bone.ToOffset.ApplyQuaternion(quat);
             });
@@ -86,8 +86,8 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         public override int[] Scale(int[] indices, V3 scale)
         {
             return this.ChangeAndUpdateBones(indices, 
-                                            (p, bone) => checkEnabledBone(bone),
-                                            (p, bone) =>
+                                            (state, bone) => checkEnabledBone(bone),
+                                            (state, bone) =>
             {
                 // Component-wise scaling, so a zero component collapses that axis of the offset.
                 bone.ToOffset *= scale;
@@ -101,23 +101,23 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
         public override int[] CopyFromMirrored(int[] indices, Language language)
         {
             return this.CopyFromMirroredName(indices, language, 
-                (p,dest,source) => checkEnabledBone(dest) && checkEnabledBone(source),
-                (p,nameTool,source) =>
+                (state, dest, source) => checkEnabledBone(dest) && checkEnabledBone(source),
+                (state, nameTool, source) =>
                 {
                 var offset = source.ToOffset.Clone();
                 offset.MirroringXAxis();
-                B.IPXBone bone = null;
+                IPXBone bone = null;
                 if (source.ToBone != null)
                 {
-                    var mName = nameTool.GetMirrorName(nameTool.GetBoneName(source.ToBone));
+                    var mirrorName = nameTool.GetMirrorName(nameTool.GetBoneName(source.ToBone));
                     // When the tail bone's name has no mirror name or no bone carries it, the
                     // destination gets a null tail bone and falls back to the mirrored offset
                     // alone.
-                    bone = mName == null ? null : p.Bone.FirstOrDefault(item => nameTool.GetBoneName(item) == mName);
+                    bone = mirrorName == null ? null : state.Bone.FirstOrDefault(item => nameTool.GetBoneName(item) == mirrorName);
                 }
                 return new CopySource(offset, bone);
                 },
-                (p, dest, source) =>
+                (state, dest, source) =>
                 {
                     CopySource s = source as CopySource;
                     dest.ToOffset = s.ToOffset;
@@ -135,7 +135,7 @@ namespace BDEFLayerPlugin2.PluginForms.AxisController.Plugin
 
         public override int[] Normalize(int[] indices)
         {
-            return ChangeAndUpdateBones(indices, (p, bone) => checkEnabledBone(bone), (p, bone) =>
+            return ChangeAndUpdateBones(indices, (state, bone) => checkEnabledBone(bone), (state, bone) =>
             {
                 bone.ToOffset.NormalizeOrInitialize();
             });
