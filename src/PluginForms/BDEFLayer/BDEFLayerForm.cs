@@ -151,8 +151,8 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
 				unformat	: BindingUtils.CreateValueConverter<String, int[]>(value => {
 					// Tokens that do not parse as an integer become -1 and are dropped, so "3, x,
 					// 5" binds as [3, 5] and a blank box binds as an empty array.
-					var by = value.Split(ProjectController.SplitSeparator);
-					return by
+					var parts = value.Split(ProjectController.SplitSeparator);
+					return parts
 							.Select(splited => new { splited, index = ValueUtils.ConvertStringToInt(splited.Trim(), -1) })
 							.Where(a => a.index >= 0)
 							.Select(a => a.index)
@@ -325,13 +325,13 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
 		private void SaveProjectMenuItemClick(Object sender, EventArgs e)
 		{
 			// ファイルを保存
-			String simplePath = this.fileDialog.OpenSaveDialog();
-			if(simplePath == null) {
+			String fullPath = this.fileDialog.OpenSaveDialog();
+			if(fullPath == null) {
 				return;
 			}
 
 			// 設定をファイルへ保存
-			this.projectController.SaveProject(simplePath);
+			this.projectController.SaveProject(fullPath);
 		}
 		private void LoadProjectMenuItemClick(Object sender, EventArgs e)
 		{
@@ -339,13 +339,13 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
 			this.CancelDraw();
 
 			// ファイルを読込
-			String simplePath = this.fileDialog.OpenLoadDialog();
-			if(simplePath == null) {
+			String fullPath = this.fileDialog.OpenLoadDialog();
+			if(fullPath == null) {
 				return;
 			}
 
 			// ファイルから設定を読込
-			this.projectController.LoadProject(simplePath);
+			this.projectController.LoadProject(fullPath);
 		}
 		private void SaveWeightMenuItemClick(Object sender, EventArgs e)
 		{

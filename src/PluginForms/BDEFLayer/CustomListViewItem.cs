@@ -34,8 +34,8 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer {
         /// <summary>
         /// The Display value is the subitem position; Index maps to subitem 0, the item's own text.
         /// </summary>
-        public void SetText( Display paramater, string text ) {
-            this.ViewItem.SubItems[ ( int ) paramater ].Text = text;
+        public void SetText( Display parameter, string text ) {
+            this.ViewItem.SubItems[ ( int ) parameter ].Text = text;
         }
 
         public ListViewItem RetrieveListViewItem( int index ) {

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Bln = BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin.Blend.Mode;
 using Layer = BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin.WeightProject.Layer;
 
 namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
@@ -33,7 +32,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
         /// <summary>
         /// 存在していないボーンを指し示す場合の名前。
         /// </summary>
-        public static readonly string UnkownBoneName = "?";
+        public static readonly string UnknownBoneName = "?";
         /// <summary>
         /// ボーンインデックスの欄にボーンが一つも指定されていない場合の別名。
         /// </summary>
@@ -270,7 +269,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
 
             // Indices outside the current bone names, for example after bones were removed, are
             // shown as "?" instead of throwing.
-            return string.Join(JoinSeparator, indices.Select(index => boneNames.InBounds(index) ? boneNames[index] : UnkownBoneName));
+            return string.Join(JoinSeparator, indices.Select(index => boneNames.InBounds(index) ? boneNames[index] : UnknownBoneName));
         }
 
         #region LayerListViewItemの操作
@@ -457,7 +456,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
             { throw new InvalidOperationException(PluginResource.Error_NotEnoughBones); }
             var bone = state.Bone[drawBoneIndex];
 
-            Func<IPXVertex, bool> predict = (vertex) =>
+            Func<IPXVertex, bool> predicate = (vertex) =>
             {
                 var tuples = VertexUtils.CreateTuplesFromVertex(vertex);
                 int index = VertexUtils.FirstWeightFromTuples(tuples, bone);
@@ -466,7 +465,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer
                 return index >= 0 && tuples[index].Value > 0;
             };
 
-            PluginObject.SetSelectedIndices(PmxObject.Vertex, PluginObject.GetVertexIndicesFromModel(CurrentProject, predict, state).ToArray());
+            PluginObject.SetSelectedIndices(PmxObject.Vertex, PluginObject.GetVertexIndicesFromModel(CurrentProject, predicate, state));
             PluginObject.UpdateView(ViewFlag.Main);
         }
 

@@ -37,7 +37,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin {
             (   source,   dest ) => source + dest,
             (   source,   dest ) => source - dest > 0 ? source - dest : 0f,
             (   source,   dest ) => source * dest,
-            (   source,   dest ) => source / ( dest > 1e-45f ? dest : 1 ),
+            (   source,   dest ) => source / ( dest > float.Epsilon ? dest : 1 ),
             (   source,   dest ) => ( 1 - dest ) * source,
             (   source,   dest ) => ( dest > source ? dest : source ),
             (   source,   dest ) => ( dest < source ? dest : source ),

@@ -94,8 +94,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 								infos.ToList(),
 								item => new Bound(item.Position, distance * 2),
 								(item, source) => Utilities.V3Utils.CompareDistanceSq(item.Position, source.Value.Position, distance),
-								MergePoint3.CreateSourceGrid(WithIndex<IPXVertex>.CreateSequence(state.Vertex, distinctedIndices), source => source.Value.Position, 0.001f,
-									32, 0.001f)
+								MergePoint3.CreateSourceGrid(WithIndex<IPXVertex>.CreateSequence(state.Vertex, distinctedIndices), source => source.Value.Position)
 							);
 						mergeDictionary.AddRangeInICollection(root.GetEnumerableGroupItems()
 							.SelectMany(groupItem => groupItem.GetEnumerableJudgeItems(), (groupItem, judgeItem) => new { groupItem = groupItem, judgeItem = judgeItem })
@@ -113,13 +112,13 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 			var mergedArray = distinctedIndices.OrderBy(index => index)
 				.Where(index => state.Vertex.InBounds(index))
 				.Select(index => new { index = index, vertex = state.Vertex[index] })
-				.Select(anyA =>
-					new { anyA = anyA, mergeInfo = mergeDictionary.ContainsKey(anyA.index) ? mergeDictionary[anyA.index] : null })
-				.Select(anyA => new { anyA = anyA.anyA, weights = anyA.mergeInfo != null ? anyA.mergeInfo.Weights : zeroWeights })
+				.Select(entry =>
+					new { entry = entry, mergeInfo = mergeDictionary.ContainsKey(entry.index) ? mergeDictionary[entry.index] : null })
+				.Select(entry => new { entry = entry.entry, weights = entry.mergeInfo != null ? entry.mergeInfo.Weights : zeroWeights })
 				.ToArray();
 
 			project.Vertices.Clear();
-			project.Vertices.AddRange(mergedArray.Select(a => new WeightProject.VertexInfo(a.anyA.index, a.anyA.vertex.Position)));
+			project.Vertices.AddRange(mergedArray.Select(a => new WeightProject.VertexInfo(a.entry.index, a.entry.vertex.Position)));
 
 			var weightCount = project.VertexCount;
 			foreach (var pair in WithIndex<WeightProject.Layer>.CreateSequence(project.Layers))
@@ -294,10 +293,10 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				// otherwise only into the arrays of its own valid bones.
 				var weights = (boneCount > 0 ? layer.BoneIndices.Select(index => new { index = index, key = GetWeightGroupKey(index) }).Where(a => a.key != null).Select(a => level[a.key]) : level.Values);
 
-				foreach (var weight1 in weights)
+				foreach (var boneWeights in weights)
 				{
 					for (var editIndex = 0; editIndex < editCount; editIndex++)
-						weight1[editIndex] = weight1[editIndex].Lerp(blend(weight1[editIndex], layerWeights[editIndex]), opacity);
+						boneWeights[editIndex] = boneWeights[editIndex].Lerp(blend(boneWeights[editIndex], layerWeights[editIndex]), opacity);
 				}
 			}
 			// Highest level first, so the distribution loop below gives higher levels priority.
@@ -319,9 +318,9 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				.ToList();
 
 			var vertices = project.Vertices;
-			var thr = project.Threshold;
+			var threshold = project.Threshold;
 			var limit = project.LimitTotal;
-			var wwsize = Utilities.VertexUtils.WeightNumber;
+			var slotCount = Utilities.VertexUtils.WeightNumber;
 
 			// For each edited vertex, levels are consumed from highest to lowest; w is the share
 			// of total weight still unassigned, starting at 1. A level whose bone sums v exceed w
@@ -351,7 +350,7 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 						// A scaled weight under Threshold is dropped and not subtracted from w, so
 						// that share stays available to lower levels.
 						var nv = tuple.Value * z / v;
-						if (nv < thr)
+						if (nv < threshold)
 							continue;
 						w -= nv;
 						newTuples.Add(new WeightTuple(tuple.Bone, -1, nv));
@@ -360,22 +359,21 @@ namespace BDEFLayerPlugin2.PluginForms.BDEFLayer.Plugin
 				// Tuples were added per level in descending value order, so trimming to the
 				// vertex's weight slots keeps higher levels first, then the larger weights within
 				// a level; short lists are padded with empty tuples.
-				newTuples.LimitSize(wwsize);
-				while (newTuples.Count < wwsize)
+				newTuples.LimitSize(slotCount);
+				while (newTuples.Count < slotCount)
 					newTuples.Add(new WeightTuple());
 
-				var ttups = newTuples.ToArray();
+				var vertexTuples = newTuples.ToArray();
 
-				var newlimit = limit;
 				// Slots from LimitTotal upward are cleared; a LimitTotal of 0 or less clears every
 				// slot, and one at or above the slot count clears none.
-				for (var i = wwsize - 1; i >= newlimit && i >= 0; i--)
-					ttups[i].Initialize();
+				for (var i = slotCount - 1; i >= limit && i >= 0; i--)
+					vertexTuples[i].Initialize();
 				// Duplicate bones can arise when a bone index appears in more than one level; they
 				// are merged before normalizing so the vertex gets one entry per bone.
-				Utilities.VertexUtils.AddDuplicatesTuples(ttups, WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone);
-				Utilities.VertexUtils.NormalizeTuples(ttups, WeightTuple.IsEnabledByBone);
-				Utilities.VertexUtils.SetWeightsFromTuples(state.Vertex[vertexIndex], ttups);
+				Utilities.VertexUtils.AddDuplicatesTuples(vertexTuples, WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone);
+				Utilities.VertexUtils.NormalizeTuples(vertexTuples, WeightTuple.IsEnabledByBone);
+				Utilities.VertexUtils.SetWeightsFromTuples(state.Vertex[vertexIndex], vertexTuples);
 			}
 			var changed = project.Vertices.Where(info => state.Vertex.InBounds(info.Index)).Select(info => info.Index).ToArray();
 			UpdateModelState(state, PmxObject.Vertex, changed);
