@@ -38,12 +38,12 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
                 var bone = state.Bone[boneIndex];
                 getWeight = vertex =>
                 {
-                    var ws = vertex.CreateTuplesFromVertex();
-                    var w = ws.FirstWeightFromTuples(bone);
+                    var tuples = vertex.CreateTuplesFromVertex();
+                    var slot = tuples.FirstWeightFromTuples(bone);
                     // A vertex the bone does not influence gets weight 0, so it is filtered out
                     // below. Otherwise the rate scales the bone's share, e.g. rate 0.5 with a 0.6
                     // share gives 0.3.
-                    return w < 0 ? 0 : rate * ws[w].Value;
+                    return slot < 0 ? 0 : rate * tuples[slot].Value;
 
                 };
                 break;
@@ -62,10 +62,10 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
                     normalVector.Normalize();
                     tryChange = (vertex, weight) =>
                         {
-                            var s = vertex.Normal.SphereLinear(normalVector, weight); //slerp
-                            if (s)
+                            var changed = vertex.Normal.SphereLinear(normalVector, weight); //slerp
+                            if (changed)
                                 vertex.Normal.NormalizeOrInitialize();
-                            return s;
+                            return changed;
                         };
                 }
                 break;
@@ -88,7 +88,7 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
             // not above float.Epsilon are skipped, and with Rotation a vertex is also dropped when
             // the slerp reports no change. Only the remaining indices are returned and pushed to
             // the model.
-            var nouses = WithIndex<IPXVertex>.CreateSequence(state.Vertex, indices)
+            var changedIndices = WithIndex<IPXVertex>.CreateSequence(state.Vertex, indices)
                     .Select(pair => new { pair, weight = getWeight(pair.Value).Clamp(0, 1) })
                     .Where(a => a.weight > float.Epsilon)
                     .Where(a => tryChange(a.pair.Value, a.weight))
@@ -96,10 +96,10 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
                     .ToArray();
 
             // The model is only updated when at least one vertex changed.
-            if (nouses.Length > 0)
-                UpdateModelState(state, PmxObject.Vertex, nouses);
+            if (changedIndices.Length > 0)
+                UpdateModelState(state, PmxObject.Vertex, changedIndices);
 
-            return nouses;
+            return changedIndices;
         }
 
         public int[] XMirrorCopy(int[] indices, float distance, MirrorMethod mirror, IPXPmx state = null)
@@ -107,21 +107,21 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
             state = state ?? GetPmxModelState();
 
             var pairs = WithIndex<IPXVertex>.CreateSequence(state.Vertex, indices).ToArray();
-            var pxr = pairs.Where(pair => pair.Value.Position.X > 0).ToArray();
-            var pxl = pairs.Where(pair => pair.Value.Position.X < 0).ToArray();
+            var positiveX = pairs.Where(pair => pair.Value.Position.X > 0).ToArray();
+            var negativeX = pairs.Where(pair => pair.Value.Position.X < 0).ToArray();
             // Vertices exactly on X = 0 belong to neither side, and nothing is copied unless both
             // sides hold selected vertices.
-            if (!pxr.Any() || !pxl.Any()) return new int[0];
+            if (!positiveX.Any() || !negativeX.Any()) return new int[0];
             WithIndex<IPXVertex>[] fold, target;
             switch (mirror)
             {
             case MirrorMethod.LeftToRight:
-                fold = pxr;
-                target = pxl;
+                fold = positiveX;
+                target = negativeX;
                 break;
             case MirrorMethod.RightToLeft:
-                fold = pxl;
-                target = pxr;
+                fold = negativeX;
+                target = positiveX;
                 break;
             default:
                 throw new InvalidOperationException();
@@ -131,7 +131,7 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
             // given distance; the search bound spans twice the distance.
             var root = fold.Expand(judge => new Bound(judge.Value.Position.GetMirrored(), distance * 2),
                 (judge, source) => judge.Value.Position.CompareMirroredDistanceSq(source.Value.Position, distance),
-                target.CreateSourceGrid(source => source.Value.Position, 0.001f, 32, 0.001f));
+                target.CreateSourceGrid(source => source.Value.Position));
 
             var after = root.GetEnumerableGroupItems()
                     .SelectMany(groupItem => groupItem.GetEnumerableJudgeItems(),
@@ -146,11 +146,11 @@ namespace BDEFLayerPlugin2.PluginForms.NormalTool.Plugin
                 // The copied normal is flipped across the X axis to fit the opposite side.
                 set.sourceItem.Source.Value.Normal.MirroringXAxis();
             }
-            var indecies = after.Select(pair => pair.sourceItem.Source.Index).ToArray();
-            if (indecies.Length > 0)
-                UpdateModelState(state, PmxObject.Vertex, indecies);
+            var mirroredIndices = after.Select(pair => pair.sourceItem.Source.Index).ToArray();
+            if (mirroredIndices.Length > 0)
+                UpdateModelState(state, PmxObject.Vertex, mirroredIndices);
 
-            return indecies;
+            return mirroredIndices;
         }
     }
 }
