@@ -33,27 +33,27 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
         {
             // 頂点が重複している可能性がある点に注意
 
-            Dictionary<PmxObject, HashSet<int>> dic = new Dictionary<PmxObject, HashSet<int>>();
+            Dictionary<PmxObject, HashSet<int>> indicesByType = new Dictionary<PmxObject, HashSet<int>>();
             foreach ( Group item in items )
             {
                 PmxObject type = item.SelectionType;
                 int[] indices = item.Indices;
 
-                if ( !dic.ContainsKey( type ) )
+                if ( !indicesByType.ContainsKey( type ) )
                 {
-                    dic.Add( type, new HashSet<int>() );
+                    indicesByType.Add( type, new HashSet<int>() );
                 }
                 // Merging into a set per type drops duplicate indices from overlapping groups, so
                 // each index goes to UpdateSelection once per type.
-                dic[type].UnionWith( indices );
+                indicesByType[type].UnionWith( indices );
             }
 
-            foreach ( KeyValuePair<PmxObject, HashSet<int>> pair in dic )
+            foreach ( KeyValuePair<PmxObject, HashSet<int>> pair in indicesByType )
             {
                 UpdateSelection( pair.Key, mode, pair.Value.ToArray() );
             }
             // False when items is empty, in which case no selection update is made.
-            return dic.Count > 0;
+            return indicesByType.Count > 0;
         }
 
         private static readonly int CaptureLimiter = 128;
@@ -90,9 +90,9 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
         {
             Func<string[], Group> createItem = column =>
             {
-                PmxObject self;
+                PmxObject type;
                 // A row whose first field is not a PmxObject name is dropped as a whole.
-                if ( !column[0].TryParseToEnum( out self ) )
+                if ( !column[0].TryParseToEnum( out type ) )
                 {
                     return null;
                 }
@@ -104,7 +104,7 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
                     .Select( a => a.index )
                     .Distinct()
                     .ToArray();
-                return new Group( self, indices );
+                return new Group( type, indices );
             };
             // Reads rows split on CRLF and fields on commas, the same separators
             // CopyToClipBoardSelectionItem writes.

@@ -91,7 +91,7 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
             }
             // The queries above are deferred, so names are read and added here before result is
             // materialized; result's filter reads mirroredNameSet at ToArray, which is why the set
-            // may be filled after the switch but must be filled before line 88.
+            // may be filled after the switch but must be filled before the return.
             mirroredNameSet.AddRangeInICollection(names);
             return result.ToArray();
         }
@@ -166,15 +166,12 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
             var state = GetPmxModelState();
             return (
                 MergePoint3.Expand(
-                        WithIndex<IPXVertex>.CreateSequence(state.Vertex, (IEnumerable<int>)indices),
+                        WithIndex<IPXVertex>.CreateSequence(state.Vertex, indices),
                         judge => new Bound(judge.Value.Position, distance * 2),
                         (judge, source) => V3Utils.CompareDistanceSq(judge.Value.Position, source.Value.Position, distance),
                         MergePoint3.CreateSourceGrid(
                             WithIndex<IPXVertex>.CreateSequence(state.Vertex),
-                            source => source.Value.Position,
-                            0.001f,
-                            32,
-                            0.001f
+                            source => source.Value.Position
                         )
                     )
                     .GetEnumerableGroupItems()
@@ -206,15 +203,12 @@ namespace BDEFLayerPlugin2.PluginForms.SubSelector.Plugin
             var state = GetPmxModelState();
             return (
                 MergePoint3.Expand(
-                        WithIndex<IPXVertex>.CreateSequence(state.Vertex, (IEnumerable<int>)indices),
+                        WithIndex<IPXVertex>.CreateSequence(state.Vertex, indices),
                         judge => new Bound(V3Utils.GetMirrored(judge.Value.Position), distance * 2),
                         (judge, source) => V3Utils.CompareMirroredDistanceSq(judge.Value.Position, source.Value.Position, distance),
                         MergePoint3.CreateSourceGrid(
                             WithIndex<IPXVertex>.CreateSequence(state.Vertex),
-                            source => source.Value.Position,
-                            0.001f,
-                            32,
-                            0.001f
+                            source => source.Value.Position
                         )
                     )
                     .GetEnumerableGroupItems()
