@@ -18,7 +18,7 @@ using MathUtils = BDEFLayerPlugin2.SystemUtils.Utilities.MathUtils;
 namespace BDEFLayerPlugin2.PluginForms.WeightTool
 {
     /// Vertexのウェイト変更用コントロールを管理するクラス
-    public partial class WeightControlGroup : IEnumerable
+    public class WeightControlGroup : IEnumerable
     {
         /// <summary>
         /// Ties one bone picker, one slider and one text box to a single shared weight value, so
@@ -139,7 +139,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
         /// <summary>ControlPairのBoneIndexとWeightをWeightTupleとして返す</summary>
         public WeightTuple[] ToWeightTuples()
         {
-            return pairs.Select<ControlPair, WeightTuple>(pair => new WeightTuple(null, pair.BoneIndex, pair.Weight)).ToArray();
+            return pairs.Select(pair => new WeightTuple(null, pair.BoneIndex, pair.Weight)).ToArray();
         }
 
         /// <summary>WeightTupleの値をコントロールに設定する</summary>
@@ -159,6 +159,6 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
                 pair.Weight = tuple.Value;
             }
         }
-    }
         #endregion
+    }
 }

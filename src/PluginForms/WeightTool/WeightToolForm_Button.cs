@@ -11,24 +11,24 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
 {
     partial class WeightToolForm
     {
-        #region WeightGradationButtonClick
+        #region ButtonClick
         private BindedTrackBar<float> balanceTrackBar;
         // 中間ボーンの差し込み
         private void MB_SetWeightButtonClick(object sender, EventArgs e)
         {
             // ボーンのインデックスを取得
-            int AIndex = this.GetBoneIndexFromComboBox(this.MB_BoneAComboBox);
-            int BIndex = this.GetBoneIndexFromComboBox(this.MB_BoneBComboBox);
-            int MIndex = this.GetBoneIndexFromComboBox(this.MB_MiddleBoneComboBox);
+            int indexA = this.GetBoneIndexFromComboBox(this.MB_BoneAComboBox);
+            int indexB = this.GetBoneIndexFromComboBox(this.MB_BoneBComboBox);
+            int indexM = this.GetBoneIndexFromComboBox(this.MB_MiddleBoneComboBox);
             // The balance is stored in percent, e.g. 50 becomes 0.5; the track bar is limited to 1
             // to 99.
             float balance = this.balanceTrackBar.Value / 100f;
             // GetBoneIndexFromComboBox already throws on a negative index, so this check repeats
             // that guard.
-            if ((AIndex < 0) || (BIndex < 0) || (MIndex < 0)) { throw new InvalidOperationException(PluginResource.Error_NoBoneSelected); }
+            if ((indexA < 0) || (indexB < 0) || (indexM < 0)) { throw new InvalidOperationException(PluginResource.Error_NoBoneSelected); }
             // 選択された頂点に入力
             this.ProcessOnSelectedVertices(
-                true, indices => this.middleBoneTool.SetWeight(indices, AIndex, MIndex, BIndex, balance));
+                true, indices => this.middleBoneTool.SetWeight(indices, indexA, indexM, indexB, balance));
         }
 
 

@@ -15,7 +15,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
     partial class WeightToolForm
     {
         #region Events
-        #region unknown
+        #region SingleWeight
         // 単独ウェイトの取り込み
         private void InputSingleWeightBySelectedVertices()
         {
@@ -93,7 +93,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool
         }
         #endregion
 
-        #region modified
+        #region Gradation
         // サンプルのピクチャボックスを更新
         private void UpdateSamplePicture()
         {

@@ -40,10 +40,10 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 
 			Func<IPXVertex, bool> action = vertex =>
 			{
-				var position = converter(vertex.Position) * rate;
+				var value = converter(vertex.Position) * rate;
 
 				// Vertices whose scaled gradient value is below threshold are left untouched.
-				if (position < threshold)
+				if (value < threshold)
 				{
 					return false;
 				}
@@ -51,7 +51,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 				var tuples = VertexUtils.CreateTuplesFromVertex(vertex);
 				VertexUtils.AddDuplicatesTuples(tuples, WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone);
 
-				if (VertexUtils.InputTuple(tuples, new WeightTuple(targetBone, -1, position), WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone, inputRatio, compare, true))
+				if (VertexUtils.InputTuple(tuples, new WeightTuple(targetBone, -1, value), WeightTuple.IsEnabledByBone, WeightTuple.EqualByBone, inputRatio, compare, true))
 				{
 					VertexUtils.SetWeightsFromTuples(vertex, tuples);
 					return true;

@@ -54,9 +54,9 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 				var tupleA = tuples[targetIndexA];
 				var tupleB = tuples[targetIndexB];
 
-				var tempValue = tupleA.Value + tupleB.Value;
+				var total = tupleA.Value + tupleB.Value;
 
-				if (tupleA.Value < float.Epsilon || tupleB.Value < float.Epsilon || tempValue < float.Epsilon)
+				if (tupleA.Value < float.Epsilon || tupleB.Value < float.Epsilon || total < float.Epsilon)
 				{
 					return false;
 				}
@@ -68,7 +68,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 
 				// Share of B in the A+B total; the total is kept and redistributed over A, M and
 				// B.
-				var currentBalance = tupleB.Value / tempValue;
+				var currentBalance = tupleB.Value / total;
 
 				// Below balance the pair becomes A and M, above it M and B; with balance 0.5 and
 				// current 0.25, A gets 0.5 and M 0.5 of the total.
@@ -77,20 +77,20 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 					var newBalance = currentBalance / balance;
 
 					tupleA.Bone = boneA;
-					tupleA.Value = (1 - newBalance) * tempValue;
+					tupleA.Value = (1 - newBalance) * total;
 
 					tupleB.Bone = boneM;
-					tupleB.Value = newBalance * tempValue;
+					tupleB.Value = newBalance * total;
 				}
 				else
 				{
 					var newBalance = (currentBalance - balance) / (1 - balance);
 
 					tupleA.Bone = boneM;
-					tupleA.Value = (1 - newBalance) * tempValue;
+					tupleA.Value = (1 - newBalance) * total;
 
 					tupleB.Bone = boneB;
-					tupleB.Value = newBalance * tempValue;
+					tupleB.Value = newBalance * total;
 				}
 
 				VertexUtils.SetWeightsFromTuples(vertex, tuples);

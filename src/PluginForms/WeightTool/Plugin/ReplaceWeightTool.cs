@@ -70,7 +70,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 
 			var targetBone = pmx.Bone[targetIndex];
 
-			// Unlike ReplaceWeight, this passes true for inputRatio so the new value is entered as
+			// Unlike ReplaceWeight, this passes true for normalize so the new value is entered as
 			// a ratio against the other weights rather than written raw.
 			System.Func<IPXVertex, bool> action = vertex =>
 			{

@@ -218,7 +218,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
                     var mergePoint = MergePoint3.Expand(
                         vertexSet.Keys, ( vertex ) => new Bound( vertex.Position, distance * 2.0f ),
                         ( vertex1, vertex2 ) => V3Utils.CompareDistanceSq( vertex1.Position, vertex2.Position, distance ),
-                        MergePoint3.CreateSourceGrid( vertexSet.Keys, ( vertex ) => vertex.Position, 0.001f, 32, 0.001f ) );
+                        MergePoint3.CreateSourceGrid( vertexSet.Keys, ( vertex ) => vertex.Position ) );
 
 
                     //こみ上げる

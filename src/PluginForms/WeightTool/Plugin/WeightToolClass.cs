@@ -67,8 +67,7 @@ namespace BDEFLayerPlugin2.PluginForms.WeightTool.Plugin
 				var resultCount = applyChanges(BDEFLayerPlugin2.PEUtils.Utilities.VertexUtils.CreateTuplesFromVertex(vertex));
 				// The vertex counts as changed when any tuple matched the predicate, even if the
 				// callback left its values unchanged.
-				var result = resultCount > 0;
-				return result;
+				return resultCount > 0;
 			});
 		}
 	}
