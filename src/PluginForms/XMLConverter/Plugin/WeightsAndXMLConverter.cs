@@ -289,12 +289,11 @@ namespace BDEFLayerPlugin2.PluginForms.XMLConverter.Plugin
                         // In position mode, candidates are found in a box of side distance * 2
                         // around each file vertex and then kept only within distance. One file
                         // vertex can therefore feed several destination vertices.
-                        var result2 = MergePoint3.Expand<WithIndex<IPXVertex>, WithIndex<IPXVertex>>(vertices,
+                        var mergeResult = MergePoint3.Expand(vertices,
                             judge => new Bound(judge.Value.Position, distance * 2),
                             (judge, source) => V3Utils.CompareDistanceSq(judge.Value.Position, source.Value.Position, distance),
-                            MergePoint3.CreateSourceGrid<WithIndex<IPXVertex>>(destVertices, source => source.Value.Position.Clone(), 0.001f,
-                                                                               32, 0.001f));
-                        tuples.AddRange(from a in result2.GetEnumerableGroupItems()
+                            MergePoint3.CreateSourceGrid(destVertices, source => source.Value.Position.Clone()));
+                        tuples.AddRange(from a in mergeResult.GetEnumerableGroupItems()
                                         from judgeItem in a.GetEnumerableJudgeItems()
                                         from sourceItem in judgeItem.GetEnumerableSourceItems()
                                         select new VertexInputPair(judgeItem.Source, sourceItem.Source));
@@ -309,25 +308,25 @@ namespace BDEFLayerPlugin2.PluginForms.XMLConverter.Plugin
             foreach (var tuple in tuples)
             {
                 var dest = tuple.Destination.Value;
-                var sour = tuple.Source.Value;
-                dest.SDEF = sour.SDEF;
-                dest.QDEF = sour.QDEF;
+                var source = tuple.Source.Value;
+                dest.SDEF = source.SDEF;
+                dest.QDEF = source.QDEF;
                 // SDEF parameters are copied only for SDEF sources. Other vertices keep their old
                 // C, R0 and R1 values, which are unused once the SDEF flag is false.
-                if (sour.SDEF)
+                if (source.SDEF)
                 {
-                    dest.SDEF_C.Copy(sour.SDEF_C);
-                    dest.SDEF_R0.Copy(sour.SDEF_R0);
-                    dest.SDEF_R1.Copy(sour.SDEF_R1);
+                    dest.SDEF_C.Copy(source.SDEF_C);
+                    dest.SDEF_R0.Copy(source.SDEF_R0);
+                    dest.SDEF_R1.Copy(source.SDEF_R1);
                 }
-                dest.Bone1 = sour.Bone1;
-                dest.Bone2 = sour.Bone2;
-                dest.Bone3 = sour.Bone3;
-                dest.Bone4 = sour.Bone4;
-                dest.Weight1 = sour.Weight1;
-                dest.Weight2 = sour.Weight2;
-                dest.Weight3 = sour.Weight3;
-                dest.Weight4 = sour.Weight4;
+                dest.Bone1 = source.Bone1;
+                dest.Bone2 = source.Bone2;
+                dest.Bone3 = source.Bone3;
+                dest.Bone4 = source.Bone4;
+                dest.Weight1 = source.Weight1;
+                dest.Weight2 = source.Weight2;
+                dest.Weight3 = source.Weight3;
+                dest.Weight4 = source.Weight4;
             }
             var changedIndices = tuples.Select(tuple => tuple.Destination.Index).ToArray();
             // The model is only updated when at least one vertex was written.
